@@ -1,0 +1,15 @@
+using UnityEngine;
+
+/// <summary>
+/// This class has no behaviour beyond an empty Start.
+/// </summary>
+public class AnimatorMornNightLerp : MonoBehaviour 
+{
+
+	// Use this for initialization
+	void Start () 
+	{
+		
+	}
+	
+}

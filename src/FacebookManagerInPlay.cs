@@ -1,0 +1,107 @@
+using UnityEngine;
+using System.Collections.Generic;
+using Facebook.Unity;
+
+public class FacebookManagerInPlay : MonoBehaviour {
+
+	List<object> scoreListFirstTime;
+	public ButtonsFunctions TheButtonsManager;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	public void ShareOnFaceBook(){
+		WWWForm shareForm = new WWWForm();
+		if(StateManager.instanRef.CurrentLanguage == "English"){
+		shareForm.AddField("message", "I have succeeded to complete " +   StateManager.instanRef.totalQuaretecs   + " Dubarh yet! how about You?\nDubarji is fun and challenging game with responsibilty. each person you help through the game, will be helped also on real life.To learn more about the game visit our website here:");
+		shareForm.AddField("link", "http://game-site.example/en");
+		}else if(StateManager.instanRef.CurrentLanguage == "Arabic"||StateManager.instanRef.CurrentLanguage == "Syrian"){
+		shareForm.AddField("message", "لقد نجحت بإنجاز " +   StateManager.instanRef.totalQuaretecs   + " دوبارة حتى الآن! وأنت؟ \nلعبة دوبرجي  فيها المرح والتحدي والمسؤولية تجاه الغير، فكل شخص تقوم بمساعدته من خلال اللعبة، تكون قد ساعدته على أرض الواقع. لمعرفة المزيد عن اللعبة أو تحميلها قم بزيارة موقع اللعبة من هنا http://game-site.example/ar");
+		shareForm.AddField("link", "http://game-site.example/ar");
+		}
+		// Posts to the signed-in user's feed. If the language is neither English nor
+		// Arabic/Syrian, the form goes out with no fields.
+		FB.API("me/feed", HttpMethod.POST, delegate(IGraphResult result) {
+
+		}, shareForm);    
+		
+	}
+
+	public void SetScores(){
+		Dictionary<string, string> scoreData = new Dictionary<string, string>();
+		// Packs progress into a dash-joined string, for example "120-3-2-5-40-3-1-0-2-1-0". TASK
+		// must be at least 1, because it is used as TASK-1 to index Level and ObjectiveItemCount.
+		string data = "" +  StateManager.instanRef.totalQuaretecs + "-" + StateManager.instanRef.TASK + "-" + StateManager.instanRef.Level[StateManager.instanRef.TASK -1] + "-" + StateManager.instanRef.ObjectiveItemCount[StateManager.instanRef.TASK - 1] +  "-" + StateManager.instanRef.AllAngels + "-" + StateManager.instanRef.Hearts + "-" +  StateManager.instanRef.Power_Level_DoubleAngel + "-" + StateManager.instanRef.Power_Level_DoubleJump  + "-" + StateManager.instanRef.Power_Level_HighJump + "-" + StateManager.instanRef.Power_Level_Magnet + "-" + StateManager.instanRef.Power_Level_Protect;
+		scoreData["score"] = data;
+		FB.API("/me/scores", HttpMethod.POST, delegate(IGraphResult result){
+
+			if(result == null){
+		
+
+			}
+		}, scoreData);
+	}
+
+
+  	public void FBlogin(){
+
+}
+
+	/// <summary>
+	/// Only a successful login goes on to read the saved score.
+	/// </summary>
+	void AuthCallBack(IResult result){
+		if(FB.IsLoggedIn == true){
+			QueryScoreFirstTime();
+		}
+
+	}
+
+
+	public void QueryScoreFirstTime(){
+
+		FB.API ("/app/scores?fields=score,user", HttpMethod.GET, ScoreCallBackFirstTime);
+	}
+
+	void ScoreCallBackFirstTime(IResult result){
+
+		object scoreData;
+		// A missing result, dictionary or "data" entry ends the sync quietly.
+		if(result == null || result.ResultDictionary == null || !result.ResultDictionary.TryGetValue("data", out scoreData)){
+			return;
+		}
+		scoreListFirstTime = scoreData as List<object>;
+		if(scoreListFirstTime == null){
+			return;
+		}
+
+		foreach(object score in scoreListFirstTime){
+			// Each entry is cast straight to a dictionary with "user" and "score", so a
+			// differently shaped entry throws.
+			var entry = (Dictionary<string, object>) score;
+			var user = (Dictionary<string, object>) entry["user"];
+
+			if(user["id"].ToString() == StateManager.instanRef.userId ){
+
+				// Whichever total is higher wins. A larger server score is adopted and the unlock
+				// checks are rerun; otherwise the local total is uploaded.
+				if(int.Parse(string.Format("{0}", entry["score"])) > StateManager.instanRef.totalQuaretecs ){
+					StateManager.instanRef.totalQuaretecs = int.Parse(string.Format("{0}", entry["score"]));
+					StateManager.instanRef.CheckForTotalQuaretecs();
+					StateManager.instanRef.CheckForLevelunlocked();
+				}
+				else if(int.Parse(string.Format("{0}", entry["score"])) <= StateManager.instanRef.totalQuaretecs ){
+
+					SetScores();
+				}
+				// Only the first entry matching this user is used.
+				break;
+			}
+		}
+	}
+
+	public void ShareWithFriends(){
+
+	}
+}

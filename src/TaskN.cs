@@ -1,0 +1,18 @@
+using UnityEngine;
+using UnityEngine.UI;
+public class TaskN : MonoBehaviour {
+	private Text gui;
+	// Use this for initialization
+	void Start () {
+		gui=gameObject.GetComponent<Text>();
+		//called in the end of mission or in star or restart game 
+		gameObject.GetComponent<Text>().text="#"+StateManager.instanRef.TASK;
+	}//end start
+	void Update(){
+		// Writes only when the text differs, so the label is not rebuilt every frame.
+		if(gui.text!="#"+StateManager.instanRef.TASK){
+			gui.text ="#"+StateManager.instanRef.TASK;
+			}
+		}///end update
+	
+}//end class

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty class.
+/// </summary>
+public class WallStuckMiddle : MonoBehaviour
+{
+
+}
