@@ -29,7 +29,7 @@ public class KeyTradeButton : MonoBehaviour {
 					if(StateManager.instanRef.Hearts>=1){
 						Time.timeScale = 1;
 						StateManager.instanRef.Hearts-=1;
-						Dobrjy.GetComponent<MovementController>().StartCoroutine("reliving");
+						Dobrjy.GetComponent<MovementController>().reliving();
 					}
 				}
 				else if (touch.phase == TouchPhase.Began && GetComponent<GUITexture>().HitTest (touch.position)){

@@ -10,7 +10,7 @@ public class LandInPlantsFast : MonoBehaviour {
 		
 	}
 	void OnTriggerEnter(Collider other) {
-		if(other.gameObject.tag == "Player" && !StateManager.instanRef.DobrjyMovem.Movem_DoubleJump && !StateManager.instanRef.DobrjyMovem.FinishIt && !StateManager.instanRef.DobrjyMovem.IsGround){
+		if(other.gameObject.tag == "Player" && !StateManager.instanRef.DobrjyMovem.IsDoubleJump && !StateManager.instanRef.DobrjyMovem.FinishIt && !StateManager.instanRef.DobrjyMovem.IsGround){
 			StateManager.instanRef.DobrjyRigid.AddForce(new Vector2(0,-1000));
 			InvokeRepeating("Check", 0, 0.1f);
 		}

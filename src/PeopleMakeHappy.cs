@@ -8,7 +8,7 @@ public class PeopleMakeHappy : MonoBehaviour {
     public GameObject TheFather,TheGrandFather;
     public bool Woman;
     public ChildSounds TheChildSounds;
-    public WomanSounds TheWomanSounds;
+    public ChildSounds TheWomanSounds;
 
     void Check()
     {

@@ -19,7 +19,7 @@ public class Task:MonoBehaviour {
 	bool triigered;
 	public GameObject Father;
 	Vector3 Local;
-	public FacebookManage fbManagerInPlay;
+	public FacebookManagerInPlay fbManagerInPlay;
 	public GameObject[] TasksUI;
 	public MonoBehaviour[] TasksUIs;
 	public Animator LightThatIGetAnim;

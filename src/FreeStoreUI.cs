@@ -1,0 +1,160 @@
+using UnityEngine;
+using UnityEngine.Advertisements;
+using ChartboostSDK;
+using Facebook.Unity;
+
+/// <summary>
+/// The store's free side. The first Facebook login, a review, a video for coins and a post each
+/// pay the 500-angel bonus (addtheAngels, which ButtonsFunctions pays); a video for hearts pays the
+/// hearts its gift shows; an invitation pays 50 a friend invited. Videos, post and invitation pay
+/// once a mission (Task.CheckForFreeItems re-arms them); a video pays only when the ad says it was
+/// watched to its end.
+/// </summary>
+public class FreeStoreUI : MonoBehaviour {
+
+	public bool LogInDonee;
+	public bool ReviewDone;
+	public bool InReviewState;
+
+	public StoreColorsButtons TheColors;
+	public GameObject[] LoginButtons;
+	public GameObject ReviewOffer, VideoCoinsOffer, VideoHeartsOffer, PostOffer, InviteOffer;
+	public PlusHeartsInGifts TheHeartsGift;
+	public PLusCoinsCounter TheCoinsCounter;
+	public FacebookManagerInPlay TheFacebookManager;
+
+	bool VideoForHearts;
+	bool ChartboostVideo;
+
+	void Awake(){
+		Chartboost.didCompleteRewardedVideo += ChartboostCompleted;
+	}
+
+	void OnDestroy(){
+		Chartboost.didCompleteRewardedVideo -= ChartboostCompleted;
+	}
+
+	void OnEnable(){
+		CheckButtons();
+	}
+
+	void Update(){
+		// SplashDisable marks the first login.
+		if(LogInDonee){
+			LogInDonee = false;
+			StateManager.instanRef.addtheAngels = true;
+		}
+		// ButtonsFunctions.YesToReview marks the review; once the player is back,
+		// ButtonsFunctionInplay.OnApplicationPause has set ReviewCheckAlwaysDisable if the trip to
+		// the store page took over 5 seconds, which is what counts as reviewed.
+		if(ReviewDone && !InReviewState){
+			ReviewDone = false;
+			if(StateManager.instanRef.ReviewCheckAlwaysDisable){
+				StateManager.instanRef.addtheAngels = true;
+			}
+			CheckButtons();
+		}
+	}
+
+	public void EnableFreeButton(){
+		TheColors.FreeRed();
+		TheColors.BuyNormal();
+		CheckButtons();
+	}
+
+	public void CloseTheLoginButtonss(){
+		foreach(GameObject button in LoginButtons){
+			button.SetActive(false);
+		}
+	}
+
+	/// <summary>
+	/// Called by the hearts gift when it has counted up and closed.
+	/// </summary>
+	public void HeartCheckAfterAnim(){
+		CheckButtons();
+	}
+
+	public void WatchVideoForCoins(){
+		ShowVideo(false);
+	}
+
+	public void WatchVideoForHearts(){
+		ShowVideo(true);
+	}
+
+	void ShowVideo(bool forHearts){
+		VideoForHearts = forHearts;
+		if(Advertisement.IsReady("rewardedVideoZone")){
+			Advertisement.Show("rewardedVideoZone", new ShowOptions { resultCallback = VideoResult });
+		}else if(Chartboost.hasRewardedVideo(CBLocation.Default)){
+			ChartboostVideo = true;
+			Chartboost.showRewardedVideo(CBLocation.Default);
+		}
+	}
+
+	void VideoResult(ShowResult result){
+		if(result == ShowResult.Finished){
+			PayVideo();
+		}
+	}
+
+	void ChartboostCompleted(CBLocation location, int reward){
+		if(ChartboostVideo){
+			ChartboostVideo = false;
+			PayVideo();
+		}
+	}
+
+	void PayVideo(){
+		if(VideoForHearts){
+			if(!StateManager.instanRef.VideoHeartsSaveWatched){
+				StateManager.instanRef.VideoHeartsSaveWatched = true;
+				StateManager.instanRef.videoWatched = true;
+				StateManager.instanRef.Hearts += (int)TheHeartsGift.TheTarget;
+				TheHeartsGift.FatheToDisable.SetActive(true);
+			}
+		}else if(!StateManager.instanRef.VideoCoinsSaveWatched){
+			StateManager.instanRef.VideoCoinsSaveWatched = true;
+			StateManager.instanRef.addtheAngels = true;
+		}
+		CheckButtons();
+	}
+
+	public void PostOnFacebook(){
+		if(FB.IsLoggedIn){
+			TheFacebookManager.ShareOnFaceBook();
+			if(!StateManager.instanRef.PostSaveNumberDone){
+				StateManager.instanRef.PostSaveNumberDone = true;
+				StateManager.instanRef.addtheAngels = true;
+			}
+			CheckButtons();
+		}
+	}
+
+	/// <summary>
+	/// FacebookManage reports the friends an invitation went to.
+	/// </summary>
+	public void InviteDone(int friends){
+		if(!StateManager.instanRef.inviteSaveNumberDone){
+			StateManager.instanRef.inviteSaveNumberDone = true;
+			StateManager.instanRef.AllAngels += 50 * friends;
+			TheCoinsCounter.Check();
+		}
+		CheckButtons();
+	}
+
+	/// <summary>
+	/// An offer taken is hidden until it is offered again.
+	/// </summary>
+	void CheckButtons(){
+		if(FB.IsLoggedIn){
+			CloseTheLoginButtonss();
+		}
+		ReviewOffer.SetActive(!StateManager.instanRef.ReviewCheckAlwaysDisable);
+		VideoCoinsOffer.SetActive(!StateManager.instanRef.VideoCoinsSaveWatched);
+		VideoHeartsOffer.SetActive(!StateManager.instanRef.VideoHeartsSaveWatched);
+		PostOffer.SetActive(!StateManager.instanRef.PostSaveNumberDone);
+		InviteOffer.SetActive(!StateManager.instanRef.inviteSaveNumberDone);
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+/// <summary>
+/// Puts the sound-effects volume on this object's AudioSource. While enabled (ButtonsFunctionInplay.Audio
+/// turns it on with the audio panel, pause turns it off) it follows the slider every frame.
+/// </summary>
+public class LoudSoundEffects : MonoBehaviour {
+
+	void Update(){
+		Check();
+	}
+
+	public void Check(){
+		GetComponent<AudioSource>().volume = StateManager.instanRef.SoundsVolume;
+	}
+}

@@ -1,0 +1,43 @@
+// Stand-in for the Facebook SDK's result types: the callback delegate and the results a Graph API
+// call or an app-request dialog hands back.
+using System.Collections.Generic;
+
+namespace Facebook.Unity
+{
+	public delegate void FacebookDelegate<in T>(T result) where T : IResult;
+
+	public interface IResult
+	{
+		/// <summary>The parsed answer; for an error, a dictionary holding "error".</summary>
+		IDictionary<string, object> ResultDictionary { get; }
+		/// <summary>Null on success.</summary>
+		string Error { get; }
+		bool Cancelled { get; }
+	}
+
+	public interface IGraphResult : IResult
+	{
+	}
+
+	public interface IAppRequestResult : IResult
+	{
+		string RequestID { get; }
+		/// <summary>The ids the request was sent to.</summary>
+		IEnumerable<string> To { get; }
+	}
+
+	class Result : IGraphResult, IAppRequestResult
+	{
+		public IDictionary<string, object> ResultDictionary { get; set; }
+		public string Error { get; set; }
+		public bool Cancelled { get; set; }
+		public string RequestID { get; set; }
+		public IEnumerable<string> To { get; set; }
+
+		public static Result Failed(string message)
+		{
+			var error = new Dictionary<string, object> { { "message", message }, { "type", "OAuthException" } };
+			return new Result { Error = message, ResultDictionary = new Dictionary<string, object> { { "error", error } } };
+		}
+	}
+}
