@@ -8,10 +8,9 @@ public class Bridge : MonoBehaviour {
 	public GameObject TheChosenPiece;
 	public bool trigger = true;
 	 /// <summary>
-	 /// This method is not a Unity message name, so the engine never calls it; trigger is not
-	 /// re-armed on enable.
+	 /// Re-arms the trigger each time the bridge is enabled.
 	 /// </summary>
-	 void OneEnable() {
+	 void OnEnable() {
 		trigger = true;
 		if(TheChosenPiece.GetComponent<Animator>()){
 			TheChosenPiece.GetComponent<Animator>().SetFloat("FallDown", 0);

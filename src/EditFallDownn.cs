@@ -8,8 +8,6 @@ public class EditFallDownn : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 	
-		StartCoroutine ("change");
-
 		// Scans every GameObject in the scene, so its cost grows with the scene size.
 		foreach(GameObject fooObj in GameObject.FindObjectsOfType(typeof(GameObject)))
 						{

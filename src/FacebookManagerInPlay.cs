@@ -85,13 +85,15 @@ public class FacebookManagerInPlay : MonoBehaviour {
 			if(user["id"].ToString() == StateManager.instanRef.userId ){
 
 				// Whichever total is higher wins. A larger server score is adopted and the unlock
-				// checks are rerun; otherwise the local total is uploaded.
-				if(int.Parse(string.Format("{0}", entry["score"])) > StateManager.instanRef.totalQuaretecs ){
-					StateManager.instanRef.totalQuaretecs = int.Parse(string.Format("{0}", entry["score"]));
+				// checks are rerun; otherwise the local total is uploaded. The total is the first
+				// field of the dash-joined score that SetScores posts.
+				int serverTotal = int.Parse(string.Format("{0}", entry["score"]).Split('-')[0]);
+				if(serverTotal > StateManager.instanRef.totalQuaretecs ){
+					StateManager.instanRef.totalQuaretecs = serverTotal;
 					StateManager.instanRef.CheckForTotalQuaretecs();
 					StateManager.instanRef.CheckForLevelunlocked();
 				}
-				else if(int.Parse(string.Format("{0}", entry["score"])) <= StateManager.instanRef.totalQuaretecs ){
+				else if(serverTotal <= StateManager.instanRef.totalQuaretecs ){
 
 					SetScores();
 				}

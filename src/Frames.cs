@@ -58,7 +58,7 @@ public class Frames : MonoBehaviour
         }
 
         // When TaskFinishSyria is set the text is blank; otherwise it shows "3/3" if either win
-        // counter is set, else "3/" plus ObjectiveItemCount.
+        // counter is set, else "3/" plus the current task's ObjectiveItemCount.
         if (!StateManager.instanRef.TaskFinishSyria)
         {
             if (StateManager.instanRef.WinCounter1 || StateManager.instanRef.WinCounter2)
@@ -67,7 +67,7 @@ public class Frames : MonoBehaviour
             }
             else if (!StateManager.instanRef.WinCounter1 && !StateManager.instanRef.WinCounter2)
             {
-                Score = "3/" + StateManager.instanRef.ObjectiveItemCount;
+                Score = "3/" + StateManager.instanRef.ObjectiveItemCount[StateManager.instanRef.TASK - 1];
             }
         }
         else if (StateManager.instanRef.TaskFinishSyria)

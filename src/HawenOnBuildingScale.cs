@@ -14,7 +14,7 @@ public class HawenOnBuildingScale : MonoBehaviour {
 		}
 	}
 
-	void OnEnale(){
+	void OnEnable(){
 	// A random sign on the x scale mirrors the building half the time; y and z are kept.
 	if (Random.value > 0.5f)
 			gameObject.transform.localScale = new Vector3 (1, gameObject.transform.localScale.y, gameObject.transform.localScale.z);

@@ -11,8 +11,7 @@ public class MorningNight : MonoBehaviour {
 		StartCoroutine ("Changing");
 	}
 	/// <summary>
-	/// Counts only while currentSpeed is at least 2; at 80 counts it asks for night. The wait
-	/// condition can never hold, so the restart happens without waiting.
+	/// Counts once a second, only while currentSpeed is at least 2; at 80 counts it asks for night.
 	/// </summary>
 	public IEnumerator Changing() {
 		if (StateManager.instanRef.currentSpeed >=  2 ){
@@ -21,9 +20,7 @@ public class MorningNight : MonoBehaviour {
 		if (Timer >=80){
 			StateManager.instanRef.beforNight = true;
 		}
-		if (Timer>=170&& Timer <170){
-			yield return new WaitForSeconds (1);
-		}
+		yield return new WaitForSeconds (1);
 		StartCoroutine ("Changing");
 	}
 

@@ -10,7 +10,7 @@ public class SpeedStartSet : MonoBehaviour {
 	}
 
 
-void OnEnablele()
+void OnEnable()
 {
 
 	Check();

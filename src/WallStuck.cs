@@ -167,7 +167,7 @@ public class WallStuck : MonoBehaviour
 			StateManager.instanRef.StuckInGenenral = false;
 			
 			if (TheWall == "Left") {
-				StateManager.instanRef.DobrjyAnim.SetBool ("WallJump", false);
+				StateManager.instanRef.DobrjyAnim.SetBool ("WalLJump", false);
 
 			}
 		}

@@ -51,7 +51,7 @@ namespace Facebook.Unity
 		public static readonly List<KeyValuePair<string, string>> StandInInvitableFriends = new List<KeyValuePair<string, string>>();
 
 		static readonly Dictionary<string, string> names = new Dictionary<string, string>();
-		static readonly Dictionary<string, long> scores = new Dictionary<string, long>();
+		static readonly Dictionary<string, string> scores = new Dictionary<string, string>();
 		static int lastId;
 
 		public static bool IsLoggedIn { get { return AccessToken.CurrentAccessToken != null; } }
@@ -144,18 +144,17 @@ namespace Facebook.Unity
 			}
 			if (method == HttpMethod.POST && path == "me/scores")
 			{
-				long score;
-				if (!fields.ContainsKey("score") || !long.TryParse(fields["score"], out score))
+				if (!fields.ContainsKey("score"))
 				{
-					return Result.Failed("(#100) Param score must be an integer.");
+					return Result.Failed("(#100) The parameter score is required.");
 				}
-				scores[me] = score;
+				scores[me] = fields["score"];
 				return Answer("success", true);
 			}
 			if (method == HttpMethod.GET && (path == "me/scores" || path == "app/scores"))
 			{
 				var data = new List<object>();
-				foreach (var kv in scores.OrderByDescending(kv => kv.Value))
+				foreach (var kv in scores)
 				{
 					if (path == "app/scores" || kv.Key == me)
 					{

@@ -2,7 +2,7 @@
 // gravity when they use it), a falling body stops on top of a non-trigger collider below it, colliders are
 // boxes (the object's position and scale, BoxCollider center/size where set), and OnTriggerEnter/Stay/Exit
 // are sent while a rigidbody's collider overlaps a trigger (3-D with 3-D, 2-D with 2-D). Raycast and
-// OverlapCircle test the same boxes (triggers left out).
+// OverlapCircle test the same boxes (triggers left out; a ray misses the box it starts inside).
 using System;
 using System.Collections.Generic;
 
@@ -248,7 +248,7 @@ namespace UnityEngine
 			{
 				if (c.isTrigger || (layerMask & (1 << c.gameObject.layer)) == 0) continue;
 				float dist;
-				if (RayBox(origin, d, c.WorldBox(), out dist) && dist <= maxDistance && dist < hitInfo.distance)
+				if (RayBox(origin, d, c.WorldBox(), out dist) && dist >= 0 && dist <= maxDistance && dist < hitInfo.distance)
 					hitInfo = new RaycastHit { distance = dist, point = origin + d * dist, collider = c };
 			}
 			return hitInfo.collider != null;
@@ -261,7 +261,7 @@ namespace UnityEngine
 
 		static bool RayBox(Vector3 o, Vector3 d, Box b, out float dist)
 		{
-			float near = 0, far = float.PositiveInfinity;
+			float near = float.NegativeInfinity, far = float.PositiveInfinity;
 			float[] os = { o.x, o.y, o.z }, ds = { d.x, d.y, d.z }, mins = { b.min.x, b.min.y, b.min.z }, maxs = { b.max.x, b.max.y, b.max.z };
 			dist = 0;
 			for (int i = 0; i < 3; i++)
@@ -272,7 +272,7 @@ namespace UnityEngine
 				if (near > far) return false;
 			}
 			dist = near;
-			return true;
+			return far >= 0;
 		}
 	}
 
