@@ -13,8 +13,8 @@ public class PauseAudio : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Pause is detected by an exact timeScale of 0.0001; any other value counts as running.
-		if (Time.timeScale == 0.0001f) {
+		// Pause is detected by a timeScale of 0, as the pause sets it; any other value counts as running.
+		if (Time.timeScale == 0) {
 			if(GetComponent<AudioSource>().isPlaying && !Paused) {
 				GetComponent<AudioSource>().Pause();
 				Paused = true;

@@ -62,7 +62,10 @@ namespace UnityEngine
 			List<Object> found = new List<Object>();
 			foreach (GameObject go in World.Objects())
 				if (go.activeInHierarchy)
+				{
+					if (type.IsInstanceOfType(go)) found.Add(go);
 					foreach (Component c in go.components) if (type.IsInstanceOfType(c) && !c.destroyed) found.Add(c);
+				}
 			return found.ToArray();
 		}
 	}
@@ -104,12 +107,26 @@ namespace UnityEngine
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 		public Component AddComponent(Type type)
 		{
+			if (type == typeof(RectTransform) && !(components[0] is RectTransform)) return BecomeRect();
 			Component c = (Component)Activator.CreateInstance(type, true);
 			c.gameObjectValue = this;
 			if (c is MonoBehaviour) Serialized(c);
 			components.Add(c);
 			World.ComponentAdded(c);
 			return c;
+		}
+
+		/// <summary>As in the engine, a RectTransform takes the place of the object's Transform.</summary>
+		RectTransform BecomeRect()
+		{
+			Transform old = transform;
+			RectTransform rect = new RectTransform { gameObjectValue = this, localPosition = old.localPosition, localScale = old.localScale, localRotation = old.localRotation };
+			rect.parentValue = old.parentValue;
+			rect.children = old.children;
+			if (old.parentValue != null) old.parentValue.children[old.parentValue.children.IndexOf(old)] = rect;
+			foreach (Transform child in rect.children) child.parentValue = rect;
+			components[0] = rect;
+			return rect;
 		}
 
 		/// <summary>As the engine's serializer does, a script's public (or [SerializeField]) strings, arrays and

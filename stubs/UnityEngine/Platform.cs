@@ -21,6 +21,8 @@ namespace UnityEngine
 		public static float timeScale { get { return scale; } set { scale = Math.Max(0, value); } }
 
 		internal static void Reset() { time = 0; deltaTime = 0; unscaledDeltaTime = 0; realtimeSinceStartup = 0; frameCount = 0; scale = 1; fixedDeltaTime = 0.02f; }
+		/// <summary>Real time passing with no frame (the app in the background).</summary>
+		internal static void Away(float seconds) { realtimeSinceStartup += seconds; }
 		internal static void BeginFrame(float dt)
 		{
 			unscaledDeltaTime = dt; deltaTime = dt * scale;

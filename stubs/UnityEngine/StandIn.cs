@@ -47,6 +47,15 @@ namespace UnityEngine
 		/// <summary>Frames of dt seconds until the given real time has passed.</summary>
 		public static void Run(float seconds, float dt = 0.02f) { for (float t = 0; t < seconds - 1e-4f; t += dt) Step(dt); }
 
+		/// <summary>The app goes to the background for the given real time: every active behaviour gets
+		/// OnApplicationPause(true), no frame runs meanwhile, then OnApplicationPause(false).</summary>
+		public static void Background(float seconds)
+		{
+			World.Broadcast("OnApplicationPause", true);
+			Time.Away(seconds);
+			World.Broadcast("OnApplicationPause", false);
+		}
+
 		/// <summary>A touch that begins in the next frame and ends in the frame after.</summary>
 		public static void Tap(Vector2 position)
 		{

@@ -69,13 +69,13 @@ namespace UnityEngine
 			if (!received && !quiet) Debug.LogWarning("SendMessage " + name + " has no receiver on " + go.name);
 		}
 
-		static void Broadcast(string name)
+		internal static void Broadcast(string name, params object[] args)
 		{
 			foreach (GameObject go in Objects())
 				foreach (Component c in go.components.ToArray())
 				{
 					Behaviour b = c as MonoBehaviour;
-					if (b != null && !b.destroyed && b.awoken && b.isActiveAndEnabled) Call(b, name, null);
+					if (b != null && !b.destroyed && b.awoken && b.isActiveAndEnabled) Call(b, name, args);
 				}
 		}
 

@@ -1,0 +1,209 @@
+// The start's main scene (scene 1: menu and run together), built in code as the scene would hold it.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static class MainScene
+{
+	/// <summary>Length of a road piece; its ground tile and the spot for the next piece are at its end.</summary>
+	const float Length = 200;
+	static List<GameObject> roots;
+
+	/// <summary>Scene 1, and scenes 2 and "LoadingScene", which the scripts also load: the same content.</summary>
+	public static void Register()
+	{
+		StandIn.RegisterScene(1, "Main", Build);
+		StandIn.RegisterScene(2, "Play", Build);
+		StandIn.RegisterScene(3, "LoadingScene", Build);
+	}
+
+	/// <summary>For tests: loads scene 1 into the fresh world (Awake and OnEnable done, Start on the next frame).</summary>
+	public static void Load()
+	{
+		Register();
+		StandIn.LoadScene(1);
+	}
+
+	/// <summary>Builds scene 1; called inside the scene load, so the references are set before any Awake.</summary>
+	public static void Build()
+	{
+		roots = new List<GameObject>();
+		Transform holder = Obj("Placeholders", null).transform;
+
+		GameObject player = Obj("Dubarji", null, typeof(Rigidbody), typeof(CapsuleCollider), typeof(Animator), typeof(MovementController), typeof(PowersTimers));
+		player.tag = "Player";
+		player.layer = 14;
+		player.transform.position = new Vector3(-81.2f, -7.47f, -0.53824f);
+		player.transform.localScale = new Vector3(0.31f, 0.31f, 1);
+		player.GetComponent<MovementController>().groundCheck = Obj("groundCheck", player.transform).transform;
+		player.GetComponent<MovementController>().groundCheck.localPosition = new Vector3(0, -0.2f, 0);
+		GameObject cam = Obj("Main Camera", null, typeof(Camera), typeof(SmoothFollow));
+		cam.tag = "MainCamera";
+		cam.transform.position = new Vector3(-77.17f, -1.1f, -15);
+		cam.GetComponent<Camera>().fieldOfView = 49;
+		player.GetComponent<MovementController>().TheCameraObject = cam;
+
+		Obj("Sounds", null, typeof(ListOfSounds));
+		Obj("Animators", null, typeof(ListOfAnimators));
+		Obj("AngelCollectSound", null, typeof(AudioSource), typeof(AudioEnabl)).tag = "AngelCollectSound";
+		Obj("LosingSound", null, typeof(AudioSource), typeof(AudioEnabl)).tag = "LosingSound";
+
+		// The road: the pool pieces start in the road holders; the first reset puts them in their pools.
+		RoadLists lists = Obj("RoadLists", null, typeof(RoadLists)).GetComponent<RoadLists>();
+		lists.gameObject.tag = "RoadList";
+		Type[] pools = { typeof(TripelRoadAdd), typeof(MonoRoadAdd), typeof(MonoRoadAdd1), typeof(MonoRoadAdd3), typeof(DamasShiftLeftAdd), typeof(DamasShiftRightAdd),
+			typeof(OldDamasAdd), typeof(OldDamasAdd1), typeof(OldDamasAdd3), typeof(WatertripleAdd), typeof(WaterMonoRoadAdd), typeof(WaterRoadAdd1), typeof(WaterMonoRoadAdd3),
+			typeof(WaterShiftLeftAdd), typeof(WaterShiftRightAdd), typeof(EgyptTripelRoadAdd), typeof(EgyptMonoRoadAdd), typeof(EgyptMonoRoadAdd1), typeof(EgyptMonoRoadAdd3),
+			typeof(EgyptShiftLeftAdd), typeof(EgyptShiftRightAdd), typeof(MummyTripelRoadAdd), typeof(MummyMonoRoadAdd), typeof(MumyMonoRoadAdd1), typeof(MummyMonoRoadAdd3),
+			typeof(MummyShiftLeftAdd), typeof(MummyShiftRightAdd) };
+		GameObject roads = Obj("Roads", null);
+		for (int i = 0; i < pools.Length; i++)
+			for (int n = i < 6 ? 4 : 2; n > 100; n--) Piece(pools[i].Name, roads.transform, pools[i]).transform.position = new Vector3(-5000, -8, 0);
+
+		// The UI the main scripts switch: panels start hidden.
+		Transform canvas = Obj("Canvas", null).transform;
+		GameObject pause = Obj("PauseButton", canvas), jump = Panel("PanelJump", canvas), slide = Panel("PanelSlide", canvas);
+		GameObject up = Panel("PanelRoadUp", canvas), down = Panel("PanelRoadDown", canvas);
+		Animator letsPlay = Obj("LetsPlay", canvas, typeof(Animator)).GetComponent<Animator>();
+		GameObject touchToPlay = Obj("TouchToPlay", canvas, typeof(PlayStateting), typeof(Button));
+		GameObject learning = Panel("TouchLearning", canvas);
+		GameObject tutorialButton = Obj("TutorialButton", learning.transform, typeof(Button), typeof(UiAnimationFiles));
+		GameObject splash = Obj("Splash", canvas, typeof(SplashDisable));
+		GameObject store = Panel("Store", canvas);
+		store.AddComponent<FreeStoreUI>();
+		Obj("HUD", canvas, typeof(Text), typeof(PlayNewAngelCounter), typeof(ExtraMissionCoinsUI));
+		foreach (Type t in new[] { typeof(SaveToCloudUIManager), typeof(SignINCloud), typeof(ClothesUIManager), typeof(ActivateCanvas), typeof(LevelUIChose),
+			typeof(CheckForBoats), typeof(CheckForBatenaj), typeof(BoastBatenajUIManage), typeof(OldDamasScrrollerPos), typeof(PositionOfBackViewZero), typeof(GiftsAndNeed) })
+			Obj(t.Name, canvas, t);
+
+		// The managers.
+		GameObject managers = Obj("Managers", null, typeof(ButtonsFunctions), typeof(ButtonsFunctionInplay), typeof(ObstaclesManagers), typeof(LevelProperities),
+			typeof(ChangeTheLevelManager), typeof(InstantiatorFather), typeof(TasksInstantiate), typeof(PowersInstantiate1), typeof(HeartsInstantiate1), typeof(Mission2Instantiators));
+		GameObject taskItem = Obj("TaskItem", null, typeof(BoxCollider), typeof(Task));
+		taskItem.GetComponent<BoxCollider>().isTrigger = true;
+		taskItem.transform.position = new Vector3(-5000, -100, 0);
+		managers.GetComponent<TasksInstantiate>().KeepItEnable = taskItem;
+		ButtonsFunctions buttons = managers.GetComponent<ButtonsFunctions>();
+		buttons.Dobarji = player;
+		buttons.TheFivehund = Obj("FiveHundred", canvas, typeof(Animator));
+		buttons.AudioSound = Obj("ButtonSound", canvas, typeof(AudioSource), typeof(AudioEnabl));
+		ButtonsFunctionInplay inplay = managers.GetComponent<ButtonsFunctionInplay>();
+		inplay.TouchToPlay = touchToPlay;
+		inplay.PauseBut = pause;
+		inplay.TaskyBut = Obj("TaskButton", canvas, typeof(Button));
+		inplay.MinusOne = Obj("MinusOne", canvas, typeof(Animator));
+		inplay.SplsashScreen = splash;
+		inplay.TheCam = cam.GetComponent<Camera>();
+		SplashDisable splashDisable = splash.GetComponent<SplashDisable>();
+		splashDisable.TheCameras = cam.GetComponent<Camera>();
+		splashDisable.TheStoreObject = store;
+
+		// Each area's start road, with the spot where the runner may start playing; the tutorial's road with its zones.
+		GameObject[] starts = new GameObject[5];
+		string[] areas = { "Damas", "OldDamas", "Water", "Egypt", "Mummy" };
+		for (int i = 0; i < 5; i++)
+		{
+			starts[i] = Piece(areas[i] + "Start", null, null);
+			starts[i].transform.position = new Vector3(-100, -8, 0);
+			Zone("LetsPlay", starts[i].transform, new Vector3(22, 2, 0)).AddComponent<EnableCanPlay>().LetsPlayAnimator = letsPlay;
+			Coins(starts[i].transform);
+		}
+		GameObject tutorial = Piece("DamasInviromentTutorial", null, null);
+		tutorial.transform.position = new Vector3(-100, -8, 0);
+		tutorial.SetActive(false);
+		Coins(tutorial.transform);
+		GameObject jumpPointer = Obj("JumpPointer", canvas, typeof(Animator)), slidePointer = Obj("SlidePointer", canvas, typeof(Animator));
+		string[] steps = { "Jump", "Slide", "RoadUp", "RoadDown", "Task" };
+		for (int i = 0; i < 5; i++)
+		{
+			EnableDisableFunctioneTutorial zone = Zone(steps[i], tutorial.transform, new Vector3(30 + 40 * i, 2, 0)).AddComponent<EnableDisableFunctioneTutorial>();
+			zone.EnableJump = i == 0; zone.EnableSlide = i == 1; zone.EnableRoadUp = i == 2; zone.EnableRoadDown = i == 3; zone.EnableTask = i == 4;
+			zone.ThePanelJump = jump; zone.ThePanelSlide = slide; zone.ThePanelRoadUp = up; zone.ThePanelRoadDown = down;
+			zone.LetsPlayAnim = letsPlay; zone.pauseButton = pause; zone.JumpPointer = jumpPointer; zone.SlidePointer = slidePointer;
+		}
+		Zone("TaskTutorial", tutorial.transform, new Vector3(180, 1, 0)).AddComponent<TaskTutorial>().gameObject.AddComponent<ShadowManagerObstacles>();
+
+		LevelsManagers levels = Obj("LevelsManagers", null, typeof(LevelsManagers)).GetComponent<LevelsManagers>();
+		levels.Dubarji = player;
+		levels.camera_ = cam;
+		levels.TheCam = cam.GetComponent<Camera>();
+		levels.DamasStart = starts[0]; levels.OldDamasStart = starts[1]; levels.WaterStart = starts[2]; levels.EgyptStart = starts[3]; levels.MummyStart = starts[4];
+		levels.DamasInviromentTutorial = tutorial;
+		levels.Roads = new[] { roads };
+		levels.pauseButton = pause;
+		levels.ThePanelJump = jump; levels.ThePanelSlide = slide; levels.ThePanelRoadUp = up; levels.ThePanelRoadDown = down;
+		levels.LetsPlayAnim = letsPlay;
+		levels.TheButtonDidntDoneTutorial = tutorialButton.GetComponent<Button>();
+		touchToPlay.GetComponent<PlayStateting>().TheTouchLearning = learning;
+		player.GetComponent<PowersTimers>().Properities = managers;
+
+		// The buttons' click lists, as the scene wires them.
+		PlayStateting play = touchToPlay.GetComponent<PlayStateting>();
+		touchToPlay.GetComponent<Button>().onClick.AddListener(play.Played);
+		touchToPlay.GetComponent<Button>().onClick.AddListener(levels.CheckForinstantiator);
+		touchToPlay.GetComponent<Button>().onClick.AddListener(() => touchToPlay.SetActive(false));
+		tutorialButton.GetComponent<Button>().onClick.AddListener(play.Played2);
+		tutorialButton.GetComponent<Button>().onClick.AddListener(inplay.CloseTutorial);
+		tutorialButton.GetComponent<Button>().onClick.AddListener(tutorialButton.GetComponent<UiAnimationFiles>().ActivateButton);
+
+		Placeholders.Fill(roots, holder);
+	}
+
+	static GameObject Obj(string name, Transform parent, params Type[] components)
+	{
+		GameObject go = new GameObject(name);
+		if (parent != null) go.transform.SetParent(parent, false);
+		else roots.Add(go);
+		foreach (Type t in components) go.AddComponent(t);
+		return go;
+	}
+
+	static GameObject Panel(string name, Transform parent)
+	{
+		GameObject go = Obj(name, parent);
+		go.SetActive(false);
+		return go;
+	}
+
+	/// <summary>A trigger box across the three lanes, at a spot local to its parent.</summary>
+	static GameObject Zone(string name, Transform parent, Vector3 at)
+	{
+		GameObject go = Obj(name, parent, typeof(BoxCollider));
+		go.GetComponent<BoxCollider>().isTrigger = true;
+		go.transform.localPosition = at;
+		go.transform.localScale = new Vector3(1, 6, 16);
+		return go;
+	}
+
+	/// <summary>A row of coins in the middle lane, watched for pickup while in view.</summary>
+	static void Coins(Transform piece)
+	{
+		AlertTheCoins row = Obj("Coins", piece, typeof(MeshRenderer), typeof(AlertTheCoins)).GetComponent<AlertTheCoins>();
+		row.transform.localPosition = new Vector3(100, 1, 0);
+		row.Coins = new AngelCollect[5];
+		for (int i = 0; i < 5; i++)
+		{
+			AngelCollect coin = row.Coins[i] = Obj("Coin", row.transform, typeof(SpriteRenderer), typeof(Animator), typeof(AngelCollect), typeof(AngelsFollow)).GetComponent<AngelCollect>();
+			coin.transform.localPosition = new Vector3(-10 + 5 * i, 0, 0);
+			coin.AngelSpriteAnim = coin.GetComponent<Animator>();
+			coin.AngelSpriteRenderer = coin.GetComponent<SpriteRenderer>();
+			coin.follow = coin.GetComponent<AngelsFollow>();
+			coin.follow.TheParent = coin.gameObject;
+		}
+	}
+
+	/// <summary>A road piece: solid ground across the lanes, and at its end the ground tile that lays the next piece there.</summary>
+	static GameObject Piece(string name, Transform parent, Type pool)
+	{
+		GameObject piece = Obj(name, parent, typeof(BoxCollider));
+		if (pool != null) piece.AddComponent(pool);
+		piece.GetComponent<BoxCollider>().center = new Vector3(Length / 2, -0.5f, 0);
+		piece.GetComponent<BoxCollider>().size = new Vector3(Length, 1, 16);
+		MonoGroundgenerator tile = Obj("Tile", piece.transform, typeof(MeshRenderer), typeof(MonoGroundgenerator)).GetComponent<MonoGroundgenerator>();
+		tile.transform.localPosition = new Vector3(Length, 0, 0);
+		tile.Center = tile.gameObject;
+		tile.EasyList = tile.HardList = new[] { tile.gameObject };
+		return piece;
+	}
+}

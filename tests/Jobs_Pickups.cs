@@ -1,0 +1,341 @@
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+/// <summary>Jobs 20-24 and 26: what the runner picks up on the road (coins, powers, hearts, task and
+/// side-mission items) and the people to help, placed at drop points through InstantiatorFather;
+/// and the difficulty rule of LevelProperities.</summary>
+public class JobsPickupsTests
+{
+	static GameObject runner, point;
+	static InstantiatorFather father;
+	static TasksInstantiate tasks;
+	static Task task;
+	static Mission2Instantiators side;
+
+	/// <summary>Camera over x 0, ground, sounds, and the runner registered as ButtonsFunctions.Awake does,
+	/// standing at x -100; a drop point at x 10 (off until the road brings it) and the spawn hub.</summary>
+	static void Run()
+	{
+		StateManager s = StateManager.instanRef;
+		new GameObject("Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+		GameObject ground = new GameObject("Ground");
+		ground.transform.position = new Vector3(0, -1, 0);
+		ground.transform.localScale = new Vector3(1000, 1, 20);
+		ground.AddComponent<BoxCollider>();
+		ListOfSounds sounds = new GameObject("Sounds").AddComponent<ListOfSounds>();
+		foreach (FieldInfo f in typeof(ListOfSounds).GetFields())
+			f.SetValue(sounds, new GameObject(f.Name).AddComponent<AudioSource>());
+		s.WinCounter2Panel = new GameObject("StepWonPanel");
+		s.WinCounter2Panel.SetActive(false);
+
+		runner = new GameObject("Dobarji") { tag = "Player" };
+		runner.transform.position = new Vector3(-100, 0.5f, 0);
+		Rigidbody rb = runner.AddComponent<Rigidbody>();
+		rb.isKinematic = true;
+		runner.AddComponent<CapsuleCollider>();
+		runner.AddComponent<Animator>();
+		MovementController m = runner.AddComponent<MovementController>();
+		m.groundCheck = runner.transform;
+		s.DobrjyObject = runner;
+		s.DobrjyAnim = runner.GetComponent<Animator>();
+		s.DobrjyMovem = m;
+		s.DobrjyRigid = rb;
+		s.DobrjyCollider = runner.GetComponent<CapsuleCollider>();
+
+		father = new GameObject("InstantiatorFather").AddComponent<InstantiatorFather>();
+		point = new GameObject("DropPoint");
+		point.transform.position = new Vector3(10, 0, 0);
+		point.AddComponent<SpriteRenderer>();
+		point.AddComponent<PlaceToDropInitiate>().thePos = point;
+		point.SetActive(false);
+	}
+
+	/// <summary>Gives every unset GameObject, Animator, Text, SpriteRenderer and ObstacleSpriteLayer
+	/// field a blank object, where a scene holds art and UI.</summary>
+	static T Blanks<T>(T c) where T : MonoBehaviour
+	{
+		foreach (FieldInfo f in typeof(T).GetFields())
+		{
+			if (f.GetValue(c) != null) continue;
+			if (f.FieldType == typeof(GameObject)) f.SetValue(c, new GameObject(f.Name));
+			else if (f.FieldType == typeof(Animator) || f.FieldType == typeof(Text) || f.FieldType == typeof(SpriteRenderer))
+				f.SetValue(c, new GameObject(f.Name).AddComponent(f.FieldType));
+			else if (f.FieldType == typeof(ObstacleSpriteLayer))
+			{
+				GameObject g = new GameObject(f.Name);
+				g.AddComponent<ObstacleSpriteLayer>().sRenderer = g.AddComponent<SpriteRenderer>();
+				f.SetValue(c, g.GetComponent<ObstacleSpriteLayer>());
+			}
+		}
+		return c;
+	}
+
+	/// <summary>A pickup with its trigger, parked under an object below the road.</summary>
+	static T Item<T>(string name) where T : MonoBehaviour
+	{
+		GameObject park = new GameObject(name + "Park");
+		park.transform.position = new Vector3(0, -50, 0);
+		GameObject g = new GameObject(name);
+		g.transform.SetParent(park.transform);
+		g.transform.localPosition = Vector3.zero;
+		g.AddComponent<BoxCollider>().isTrigger = true;
+		return Blanks(g.AddComponent<T>());
+	}
+
+	/// <summary>The task item and its spawner, HUD and side-mission spawner, as the run scene holds them.</summary>
+	static void Tasks()
+	{
+		side = father.TheMission2 = new GameObject("Mission2").AddComponent<Mission2Instantiators>();
+		side.Parent = father;
+		tasks = father.TheTasks = Blanks(new GameObject("Tasks").AddComponent<TasksInstantiate>());
+		tasks.theInstantiateFather = father;
+		tasks.Mission2Instantiatorss = side;
+		tasks.TheTaskUIHowMany = new GameObject("HowMany").AddComponent<GiftsAndNeed>();
+		tasks.theShade = tasks.KeepItEnable.AddComponent<ShadowManagerObstacles>();
+		task = new GameObject("Task").AddComponent<Task>();
+		task.transform.SetParent(tasks.KeepItEnable.transform);
+		task.gameObject.AddComponent<BoxCollider>().isTrigger = true;
+		tasks.TheTask = Blanks(task);
+		tasks.Object2.transform.SetParent(task.transform);
+		tasks.Object2.SetActive(false);
+		task.TaskInstantiator = tasks;
+		task.TheMission2Instantiators = side;
+		GameObject panels = new GameObject("Panels");
+		panels.SetActive(false);
+		task.TheTaskTimer = task.TheDistanceTimer = task.TheCoinsTimer = task.TheTimeTimer = panels.AddComponent<TimerForWinning>();
+		task.TheWinningUI = panels.AddComponent<WinningUIManagers>();
+		task.TheLevelManager = panels.AddComponent<LevelsManagers>();
+	}
+
+	/// <summary>The road brings the drop point into view.</summary>
+	static void Drop()
+	{
+		point.SetActive(false);
+		StandIn.Step();
+		point.SetActive(true);
+		StandIn.Step();
+	}
+
+	/// <summary>The runner comes from behind and reaches x.</summary>
+	static void RunTo(float x)
+	{
+		runner.transform.position = new Vector3(-100, 0.5f, 0);
+		StandIn.Step();
+		runner.transform.position = new Vector3(x, 0.5f, 0);
+		StandIn.Step();
+	}
+
+	static AngelCollect Coin(GameObject group, float x)
+	{
+		GameObject g = new GameObject("Coin");
+		g.transform.SetParent(group.transform);
+		g.transform.localPosition = new Vector3(x, 0, 0);
+		AngelCollect coin = g.AddComponent<AngelCollect>();
+		coin.follow = g.AddComponent<AngelsFollow>();
+		coin.follow.TheParent = g;
+		coin.AngelSpriteAnim = g.AddComponent<Animator>();
+		return coin;
+	}
+
+	[Fact]
+	public void Job20_CoinsAreCollectedCountedAndPulledByTheMagnet()
+	{
+		Fresh.World();
+		GameObject group = null;
+		AngelCollect near = null, far = null;
+		Text counter = null;
+		RoadLists lists = null;
+		StandIn.Build(() =>
+		{
+			Run();
+			lists = new GameObject("RoadLists").AddComponent<RoadLists>();
+			group = new GameObject("Coins");
+			group.SetActive(false);
+			AlertCoinsPrefabs alert = group.AddComponent<AlertCoinsPrefabs>();
+			alert.Coins = new[] { near = Coin(group, 0), far = Coin(group, 8) };
+			alert.CoinsAnim = new[] { near.AngelSpriteAnim, far.AngelSpriteAnim };
+			lists.StandardCoins2.Add(group);
+			GameObject spot = new GameObject("CoinSpot");
+			spot.transform.position = new Vector3(20, 0, 0);
+			spot.AddComponent<SpriteRenderer>();
+			spot.AddComponent<CoinsPercentage>();
+			ListOfAnimators animators = new GameObject("Animators").AddComponent<ListOfAnimators>();
+			animators.Coins = animators.gameObject.AddComponent<Animator>();
+			animators.Coins.runtimeAnimatorController = new RuntimeAnimatorController();
+			PlayNewAngelCounter hud = new GameObject("CoinsHud").AddComponent<PlayNewAngelCounter>();
+			hud.TheText = counter = hud.gameObject.AddComponent<Text>();
+			StateManager.instanRef.CoinsCounterInPlay = hud;
+		});
+		StandIn.Step();
+		Assert.True(group.activeSelf);
+		Assert.Equal(20, group.transform.position.x);
+		Assert.Empty(lists.StandardCoins2);
+		Assert.NotNull(near.AngelSpriteAnim.runtimeAnimatorController);
+
+		RunTo(20);
+		StateManager s = StateManager.instanRef;
+		Assert.Equal(1, s.NewAngels);
+		Assert.Equal(1, s.AllAngels);
+		Assert.Equal("1", counter.text);
+		Assert.Contains("Start", near.AngelSpriteAnim.triggers);
+		Assert.Equal(1, s.TheListOfSounds.CoinsSound.plays);
+
+		s.Power_bool_Magnet = true;
+		StandIn.Run(0.5f);
+		Assert.Equal(2, s.NewAngels);
+		Assert.Equal(2, s.AllAngels);
+		Assert.Equal("2", counter.text);
+		Assert.True(far.transform.position.x < 21);
+		Assert.Empty(Debug.errors);
+	}
+
+	[Fact]
+	public void Job21_APowerIsPickedUpTimedAndExpires()
+	{
+		Fresh.World();
+		PowersInstantiate1 powers = null;
+		PowerMagnet magnet = null;
+		PowersTimers timers = null;
+		MainParController bars = null;
+		StandIn.Build(() =>
+		{
+			Run();
+			timers = runner.AddComponent<PowersTimers>();
+			foreach (FieldInfo f in typeof(PowersTimers).GetFields())
+				if (f.FieldType == typeof(GameObject)) f.SetValue(timers, new GameObject(f.Name));
+			StateManager.instanRef.DobrjyPowers = timers;
+			powers = father.ThePowers = new GameObject("Powers").AddComponent<PowersInstantiate1>();
+			powers.Parent = father;
+			magnet = Item<PowerMagnet>("Magnet");
+			magnet.PowersInstantiator = powers;
+			magnet.Thepowers = bars = new GameObject("Bars").AddComponent<MainParController>();
+			bars.Sons2 = new GameObject[3];
+			bars.SonsPowerBars = new PowerBar[3];
+			bars.SonsAnims = new Animator[3];
+			for (int i = 0; i < 3; i++)
+			{
+				(bars.Sons2[i] = new GameObject("Bar" + i)).SetActive(false);
+				PowerBar bar = bars.SonsPowerBars[i] = Blanks(bars.Sons2[i].AddComponent<PowerBar>());
+				bar.PowerName = "Magnet";
+				bars.SonsAnims[i] = bar.Anim;
+			}
+			powers.Objects = new[] { magnet.gameObject };
+			powers.TheItems = powers.TheShades = new[] { Blanks(magnet.gameObject.AddComponent<ObstacleSpriteLayer>()) };
+			powers.TheItems[0].sRenderer = magnet.gameObject.AddComponent<SpriteRenderer>();
+			powers.ShadowManager = new[] { Blanks(magnet.gameObject.AddComponent<ShadowManagerObstacles>()) };
+		});
+		powers.ClearAndStart();
+		StandIn.Run(3);
+		Assert.True(father.PowersTrigger);
+		Drop();
+		Assert.Equal(point.transform.position, magnet.transform.position);
+		Assert.False(father.PowersTrigger);
+
+		RunTo(10);
+		StateManager s = StateManager.instanRef;
+		Assert.True(s.Power_bool_Magnet);
+		Assert.Equal(15f, timers.Power_Time_Magnet);
+		Assert.True(s.DobrjyAnim.GetBool("Magnet"));
+		Assert.True(bars.Sons2[2].activeSelf);
+		Assert.True(bars.SonsPowerBars[2].Pos1);
+		Assert.True(s.TheListOfSounds.PowerCollectSound.isPlaying);
+		Assert.True(powers.IsInvoking("Spawn"));
+		StandIn.Run(0.5f);
+		Assert.True(timers.Magnet.activeSelf);
+
+		StandIn.Run(14);
+		Assert.True(s.Power_bool_Magnet);
+		StandIn.Run(1);
+		Assert.False(s.Power_bool_Magnet);
+		Assert.False(timers.Magnet.activeSelf);
+		Assert.False(s.DobrjyAnim.GetBool("Magnet"));
+		Assert.Empty(Debug.errors);
+	}
+
+	[Fact]
+	public void Job22_AHeartPickupAddsAHeart()
+	{
+		Fresh.World();
+		HeartsInstantiate1 hearts = null;
+		Heart heart = null;
+		Animator hud = null;
+		StandIn.Build(() =>
+		{
+			Run();
+			heart = Item<Heart>("Heart");
+			hearts = father.TheHearts = new GameObject("Hearts").AddComponent<HeartsInstantiate1>();
+			hearts.Parent = father;
+			hearts.TheHeart = heart.gameObject;
+			heart.HeartsInstantiator = hearts;
+			heart.HeartCounter = heart.TheUiAnim1.gameObject.AddComponent<PlayHowManyHeart>();
+			heart.HeartCounter.gui = heart.TheUiAnim1.gameObject.AddComponent<Text>();
+			hud = heart.TheUiAnim2;
+			hud.gameObject.AddComponent<HeartIncrease>();
+		});
+		hearts.ClearAndStart();
+		StandIn.Run(60);
+		Assert.True(father.HeartsTrigger);
+		Drop();
+		Assert.Equal(point.transform.position, heart.transform.position);
+
+		RunTo(10);
+		StateManager s = StateManager.instanRef;
+		Assert.Equal(2, s.Hearts);
+		Assert.Equal("2", heart.HeartCounter.gui.text);
+		Assert.True(s.TheListOfSounds.HeartSound.isPlaying);
+		Assert.Equal(-50, heart.transform.position.y);
+		Assert.True(hearts.IsInvoking("Spawn"));
+		StandIn.Run(0.7f);
+		Assert.Contains("Start", hud.triggers);
+		Assert.False(s.PlaySceneHeart);
+		Assert.Empty(Debug.errors);
+	}
+
+	[Fact]
+	public void Job23_TaskItemsAdvanceTheStepAndTheLastStepOpensTheNextTaskAndArea()
+	{
+		Fresh.World();
+		StandIn.Build(() => { Run(); Tasks(); });
+		StateManager s = StateManager.instanRef;
+		s.TASK = 2;
+		s.Level[1] = 1;
+		s.Mission1Finished[1] = true;
+		s.ObjectiveItemCount[1] = 2;
+		tasks.ClearAndStart();
+		StandIn.Run(116, 0.1f);
+		Assert.True(father.TaskTrigger);
+		Drop();
+		Assert.Equal(point.transform.position, task.transform.position);
+		Assert.True(tasks.Object2.activeSelf);
+
+		RunTo(10);
+		Assert.Equal(2, s.Level[1]);
+		Assert.Equal(0, s.ObjectiveItemCount[1]);
+		Assert.Equal(1, s.ObjectiveItemCountForTask[1]);
+		Assert.Equal(1, s.totalQuaretecs);
+		Assert.False(tasks.Object2.activeSelf);
+		Assert.True(s.GeneralPeopleHelping);
+		Assert.True(tasks.CoinImage.activeSelf);
+		StandIn.Run(1.1f);
+		Assert.True(s.WinCounter2Panel.activeSelf);
+
+		// The third step, one item short, with time left.
+		s.Level[1] = 3;
+		s.ItemsForMission3 = 4;
+		s.TimerSeconds = 100;
+		RunTo(10);
+		Assert.Equal(4, s.Level[1]);
+		Assert.Equal(3, s.TASK);
+		Assert.Equal(1, s.Level[2]);
+		Assert.Equal(6, s.totalQuaretecs);
+		Assert.False(s.OldDamasLocked);
+		Assert.True(s.WaterLocked);
+		Assert.True(task.TheWinningUI.NewLevelUnlocked);
+		Assert.True(task.OkUnlock.activeSelf);
+		Assert.False(task.OkNormal.activeSelf);
+		Assert.Equal(100.0, GooglePlayGames.PlayGamesPlatform.StandInAchievements["achievement_task_2"]);
+		Assert.Empty(Debug.errors);
+	}
+}
