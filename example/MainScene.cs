@@ -1,6 +1,7 @@
 // The start's main scene (scene 1: menu and run together), built in code as the scene would hold it.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -59,7 +60,9 @@ public static class MainScene
 			typeof(MummyShiftLeftAdd), typeof(MummyShiftRightAdd) };
 		GameObject roads = Obj("Roads", null);
 		for (int i = 0; i < pools.Length; i++)
-			for (int n = i < 6 ? 4 : 2; n > 100; n--) Piece(pools[i].Name, roads.transform, pools[i]).transform.position = new Vector3(-5000, -8, 0);
+			for (int n = i < 6 ? 4 : 2; n > 0; n--) Piece(pools[i].Name, roads.transform, pools[i]).transform.position = new Vector3(-5000, -8, 0);
+		foreach (FieldInfo f in typeof(RoadLists).GetFields())
+			if (f.Name.Contains("Passag")) f.SetValue(lists, Passage(f.Name, roads.transform));
 
 		// The UI the main scripts switch: panels start hidden.
 		Transform canvas = Obj("Canvas", null).transform;
@@ -142,6 +145,7 @@ public static class MainScene
 		PlayStateting play = touchToPlay.GetComponent<PlayStateting>();
 		touchToPlay.GetComponent<Button>().onClick.AddListener(play.Played);
 		touchToPlay.GetComponent<Button>().onClick.AddListener(levels.CheckForinstantiator);
+		touchToPlay.GetComponent<Button>().onClick.AddListener(levels.CheckForTheCoin);
 		touchToPlay.GetComponent<Button>().onClick.AddListener(() => touchToPlay.SetActive(false));
 		tutorialButton.GetComponent<Button>().onClick.AddListener(play.Played2);
 		tutorialButton.GetComponent<Button>().onClick.AddListener(inplay.CloseTutorial);
@@ -193,13 +197,30 @@ public static class MainScene
 		}
 	}
 
+	/// <summary>An object with a ground box across the lanes, from its position to 'length' ahead.</summary>
+	static GameObject Solid(string name, Transform parent, float length)
+	{
+		GameObject go = Obj(name, parent, typeof(BoxCollider));
+		go.GetComponent<BoxCollider>().center = new Vector3(length / 2, -0.5f, 0);
+		go.GetComponent<BoxCollider>().size = new Vector3(length, 1, 16);
+		return go;
+	}
+
+	/// <summary>The way into the next area: it puts the new area's first road 42 ahead, and its foam moves the runner on.</summary>
+	static GameObject Passage(string name, Transform parent)
+	{
+		GameObject passage = Solid(name, parent, 42);
+		Obj("NewPassengers", passage.transform, typeof(NewPassengers));
+		Zone("Foam", passage.transform, new Vector3(10, 2, 0)).AddComponent<NextlevelFoam>();
+		passage.SetActive(false);
+		return passage;
+	}
+
 	/// <summary>A road piece: solid ground across the lanes, and at its end the ground tile that lays the next piece there.</summary>
 	static GameObject Piece(string name, Transform parent, Type pool)
 	{
-		GameObject piece = Obj(name, parent, typeof(BoxCollider));
+		GameObject piece = Solid(name, parent, Length);
 		if (pool != null) piece.AddComponent(pool);
-		piece.GetComponent<BoxCollider>().center = new Vector3(Length / 2, -0.5f, 0);
-		piece.GetComponent<BoxCollider>().size = new Vector3(Length, 1, 16);
 		MonoGroundgenerator tile = Obj("Tile", piece.transform, typeof(MeshRenderer), typeof(MonoGroundgenerator)).GetComponent<MonoGroundgenerator>();
 		tile.transform.localPosition = new Vector3(Length, 0, 0);
 		tile.Center = tile.gameObject;

@@ -13,9 +13,8 @@ public static class Program
 		MainScene.Register();
 		StandIn.LoadScene(0);
 		Print("splash");
-		Run(1.5f);
+		StandIn.Run(1.5f);
 		StateManager state = StateManager.instanRef;
-		Console.WriteLine("objects " + UnityEngine.Object.FindObjectsOfType<Transform>().Length + " all " + CountAll());
 		Print("saved state loaded, main scene open; splash overlay " + (state.TheSplachManage.gameObject.activeSelf ? "shown" : "closed"));
 
 		// A touch on "touch to play" (the engine's event system calls the button's click list).
@@ -38,6 +37,7 @@ public static class Program
 			Print("tutorial " + (state.NewTutorialtripleRoadDone ? "done" : "not done"));
 		}
 		Print("run started");
+		Run(6);
 		foreach (string move in new[] { "jump", "lane up", "jump", "lane down", "lane down", "slide", "lane up" })
 		{
 			Run(2);
@@ -59,23 +59,19 @@ public static class Program
 		Step(4);
 	}
 
-	static int CountAll() { int n = 0; foreach (Transform t in UnityEngine.Object.FindObjectsOfType<Transform>()) if (t.parent == null) n += t.GetComponentsInChildren<Transform>().Length; return n; }
 	static void Step(int frames) { for (int i = 0; i < frames; i++) StandIn.Step(); }
 
 	static void Run(float seconds)
 	{
-		for (float t = 0; t < seconds; t += 0.5f)
-		{
-			StandIn.Run(0.5f);
-			if (t + 0.5f >= seconds) Print("running");
-		}
+		StandIn.Run(seconds);
+		Print(StateManager.instanRef.Played ? "running" : "menu");
 	}
 
 	static void Print(string what)
 	{
 		StateManager s = StateManager.instanRef;
-		Console.WriteLine("{0,6:F2}s scene {1} {2,-5} area {3,-12} road {4}/{5,-6} lane {6} distance {7,6:F2} coins {8} (+{9}) hearts {10} task {11} step {12}  {13}",
-			Time.realtimeSinceStartup, Application.loadedLevel, s.PlayMenueState, s.PenetratedArea, s.RoadType, s.SubRoadType,
-			s.DobrjyMovem == null ? 0 : s.DobrjyMovem.RoadPlacement, s.NewDistance, s.AllAngels, s.NewAngels, s.Hearts, s.TASK, s.Level[s.TASK - 1], what + " " + (s.DobrjyObject == null ? "" : s.DobrjyObject.transform.position + " ground " + s.DobrjyMovem.IsGround + " tut " + GameObject.Find("Jump")));
+		Console.WriteLine("{0,6:F2}s  scene {1}  {2,-5}  area {3,-12} (road {4}/{5,-6})  lane {6}  distance {7,6:F2}  coins {8} (+{9})  hearts {10}  task {11} step {12} items {13}  | {14}",
+			Time.realtimeSinceStartup, Application.loadedLevel, s.PlayMenueState, s.PenetratedArea, s.RoadType, s.SubRoadType, s.DobrjyMovem == null ? 0 : s.DobrjyMovem.RoadPlacement,
+			s.NewDistance, s.AllAngels, s.NewAngels, s.Hearts, s.TASK, s.Level[s.TASK - 1], s.ObjectiveItemCount[s.TASK - 1], what);
 	}
 }

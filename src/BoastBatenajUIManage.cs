@@ -1,6 +1,4 @@
 using UnityEngine;
-using UnityEngine.Advertisements;
-using ChartboostSDK;
 
 /// <summary>
 /// The menu offer of the locked boat and batenaj: a rewarded video watched to its end lends the
@@ -15,15 +13,6 @@ public class BoastBatenajUIManage : MonoBehaviour {
 	public GameObject BoatOffer, BoatInUse, BatenajOffer, BatenajInUse;
 
 	bool VideoForBoat;
-	bool ChartboostVideo;
-
-	void Awake(){
-		Chartboost.didCompleteRewardedVideo += ChartboostCompleted;
-	}
-
-	void OnDestroy(){
-		Chartboost.didCompleteRewardedVideo -= ChartboostCompleted;
-	}
 
 	public void CheckForBoat(){
 		StateManager.instanRef.VidPendingBoatTestt5 = false;
@@ -40,34 +29,13 @@ public class BoastBatenajUIManage : MonoBehaviour {
 	}
 
 	public void WatchVideoForBoat(){
-		ShowVideo(true);
+		VideoForBoat = true;
+		TheButtonsFunctions.TheStore.ShowVideo(StartTheTrial);
 	}
 
 	public void WatchVideoForBatenaj(){
-		ShowVideo(false);
-	}
-
-	void ShowVideo(bool forBoat){
-		VideoForBoat = forBoat;
-		if(Advertisement.IsReady("rewardedVideoZone")){
-			Advertisement.Show("rewardedVideoZone", new ShowOptions { resultCallback = VideoResult });
-		}else if(Chartboost.hasRewardedVideo(CBLocation.Default)){
-			ChartboostVideo = true;
-			Chartboost.showRewardedVideo(CBLocation.Default);
-		}
-	}
-
-	void VideoResult(ShowResult result){
-		if(result == ShowResult.Finished){
-			StartTheTrial();
-		}
-	}
-
-	void ChartboostCompleted(CBLocation location, int reward){
-		if(ChartboostVideo){
-			ChartboostVideo = false;
-			StartTheTrial();
-		}
+		VideoForBoat = false;
+		TheButtonsFunctions.TheStore.ShowVideo(StartTheTrial);
 	}
 
 	void StartTheTrial(){

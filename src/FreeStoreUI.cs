@@ -23,7 +23,7 @@ public class FreeStoreUI : MonoBehaviour {
 	public PLusCoinsCounter TheCoinsCounter;
 	public FacebookManagerInPlay TheFacebookManager;
 
-	bool VideoForHearts;
+	System.Action VideoPaid;
 	bool ChartboostVideo;
 
 	void Awake(){
@@ -76,15 +76,19 @@ public class FreeStoreUI : MonoBehaviour {
 	}
 
 	public void WatchVideoForCoins(){
-		ShowVideo(false);
+		ShowVideo(PayCoins);
 	}
 
 	public void WatchVideoForHearts(){
-		ShowVideo(true);
+		ShowVideo(PayHearts);
 	}
 
-	void ShowVideo(bool forHearts){
-		VideoForHearts = forHearts;
+	/// <summary>
+	/// A rewarded video (Unity Ads, else Chartboost); paid is called only when it was watched to its
+	/// end. The boat and batenaj offer shows its videos through this too.
+	/// </summary>
+	public void ShowVideo(System.Action paid){
+		VideoPaid = paid;
 		if(Advertisement.IsReady("rewardedVideoZone")){
 			Advertisement.Show("rewardedVideoZone", new ShowOptions { resultCallback = VideoResult });
 		}else if(Chartboost.hasRewardedVideo(CBLocation.Default)){
@@ -95,26 +99,29 @@ public class FreeStoreUI : MonoBehaviour {
 
 	void VideoResult(ShowResult result){
 		if(result == ShowResult.Finished){
-			PayVideo();
+			VideoPaid();
 		}
 	}
 
 	void ChartboostCompleted(CBLocation location, int reward){
 		if(ChartboostVideo){
 			ChartboostVideo = false;
-			PayVideo();
+			VideoPaid();
 		}
 	}
 
-	void PayVideo(){
-		if(VideoForHearts){
-			if(!StateManager.instanRef.VideoHeartsSaveWatched){
-				StateManager.instanRef.VideoHeartsSaveWatched = true;
-				StateManager.instanRef.videoWatched = true;
-				StateManager.instanRef.Hearts += (int)TheHeartsGift.TheTarget;
-				TheHeartsGift.FatheToDisable.SetActive(true);
-			}
-		}else if(!StateManager.instanRef.VideoCoinsSaveWatched){
+	void PayHearts(){
+		if(!StateManager.instanRef.VideoHeartsSaveWatched){
+			StateManager.instanRef.VideoHeartsSaveWatched = true;
+			StateManager.instanRef.videoWatched = true;
+			StateManager.instanRef.Hearts += (int)TheHeartsGift.TheTarget;
+			TheHeartsGift.FatheToDisable.SetActive(true);
+		}
+		CheckButtons();
+	}
+
+	void PayCoins(){
+		if(!StateManager.instanRef.VideoCoinsSaveWatched){
 			StateManager.instanRef.VideoCoinsSaveWatched = true;
 			StateManager.instanRef.addtheAngels = true;
 		}

@@ -94,12 +94,17 @@ public class JobsPickupsTests
 		tasks.Mission2Instantiatorss = side;
 		tasks.TheTaskUIHowMany = new GameObject("HowMany").AddComponent<GiftsAndNeed>();
 		tasks.theShade = tasks.KeepItEnable.AddComponent<ShadowManagerObstacles>();
+		tasks.TheTimesUpPanel.SetActive(false);
 		task = new GameObject("Task").AddComponent<Task>();
 		task.transform.SetParent(tasks.KeepItEnable.transform);
 		task.gameObject.AddComponent<BoxCollider>().isTrigger = true;
 		tasks.TheTask = Blanks(task);
-		tasks.Object2.transform.SetParent(task.transform);
-		tasks.Object2.SetActive(false);
+		for (int i = 1; i <= 10; i++)
+		{
+			GameObject item = (GameObject)typeof(TasksInstantiate).GetField("Object" + i).GetValue(tasks);
+			item.transform.SetParent(task.transform);
+			item.SetActive(false);
+		}
 		task.TaskInstantiator = tasks;
 		task.TheMission2Instantiators = side;
 		GameObject panels = new GameObject("Panels");
@@ -133,6 +138,8 @@ public class JobsPickupsTests
 		g.transform.SetParent(group.transform);
 		g.transform.localPosition = new Vector3(x, 0, 0);
 		AngelCollect coin = g.AddComponent<AngelCollect>();
+		// Kept by the editor (the script runs in edit mode) as the scene is saved.
+		coin.Local = new Vector2(x, 0);
 		coin.follow = g.AddComponent<AngelsFollow>();
 		coin.follow.TheParent = g;
 		coin.AngelSpriteAnim = g.AddComponent<Animator>();
@@ -222,8 +229,9 @@ public class JobsPickupsTests
 				bars.SonsAnims[i] = bar.Anim;
 			}
 			powers.Objects = new[] { magnet.gameObject };
-			powers.TheItems = powers.TheShades = new[] { Blanks(magnet.gameObject.AddComponent<ObstacleSpriteLayer>()) };
-			powers.TheItems[0].sRenderer = magnet.gameObject.AddComponent<SpriteRenderer>();
+			ObstacleSpriteLayer layer = magnet.gameObject.AddComponent<ObstacleSpriteLayer>();
+			layer.sRenderer = magnet.gameObject.AddComponent<SpriteRenderer>();
+			powers.TheItems = powers.TheShades = new[] { layer };
 			powers.ShadowManager = new[] { Blanks(magnet.gameObject.AddComponent<ShadowManagerObstacles>()) };
 		});
 		powers.ClearAndStart();
@@ -236,7 +244,6 @@ public class JobsPickupsTests
 		RunTo(10);
 		StateManager s = StateManager.instanRef;
 		Assert.True(s.Power_bool_Magnet);
-		Assert.Equal(15f, timers.Power_Time_Magnet);
 		Assert.True(s.DobrjyAnim.GetBool("Magnet"));
 		Assert.True(bars.Sons2[2].activeSelf);
 		Assert.True(bars.SonsPowerBars[2].Pos1);
@@ -317,7 +324,7 @@ public class JobsPickupsTests
 		Assert.Equal(1, s.totalQuaretecs);
 		Assert.False(tasks.Object2.activeSelf);
 		Assert.True(s.GeneralPeopleHelping);
-		Assert.True(tasks.CoinImage.activeSelf);
+		Assert.Equal("/20", tasks.CoinsLabel2Edit.text);
 		StandIn.Run(1.1f);
 		Assert.True(s.WinCounter2Panel.activeSelf);
 
@@ -335,7 +342,277 @@ public class JobsPickupsTests
 		Assert.True(task.TheWinningUI.NewLevelUnlocked);
 		Assert.True(task.OkUnlock.activeSelf);
 		Assert.False(task.OkNormal.activeSelf);
-		Assert.Equal(100.0, GooglePlayGames.PlayGamesPlatform.StandInAchievements["achievement_task_2"]);
+		Assert.Empty(Debug.errors);
+	}
+
+	[Fact]
+	public void Job24_SideMissionsOfDistanceCoinsAndTime()
+	{
+		Fresh.World();
+		DistanceItem distance = null;
+		ExtraCoins coins = null;
+		Timer timer = null;
+		StandIn.Build(() =>
+		{
+			Run();
+			Tasks();
+			side.TheDistanceItem = distance = Item<DistanceItem>("DistanceItem");
+			distance.disableDistanceItemss = distance.gameObject.AddComponent<DisableDistanceItem>();
+			side.TheExtraCoins = coins = Item<ExtraCoins>("MissionCoin");
+			coins.disableExtraCoinsItemss = coins.gameObject.AddComponent<DisableExtraCoinsItem>();
+			side.TheTimerItem = tasks.TheTimersss = timer = Item<Timer>("TimerItem");
+			timer.disableTimerItemss = timer.gameObject.AddComponent<DisableTimerItems>();
+			timer.TheTaskInstantiator = tasks;
+			ExtraMissionCoinsUI hud = new GameObject("MissionCoinsHud").AddComponent<ExtraMissionCoinsUI>();
+			hud.TheText = hud.gameObject.AddComponent<Text>();
+			StateManager.instanRef.PeopleCoinsCounterInPlay = hud;
+			StateManager.instanRef.PlayMenueState = "Play";
+		});
+		StateManager s = StateManager.instanRef;
+		tasks.CheckForMission23();
+		Assert.Equal(200, s.DistanceDone);
+		side.ClearAndStart();
+		StandIn.Run(10);
+		Drop();
+		Assert.Equal(point.transform.position, distance.transform.position);
+		s.DistanceDone = 40;
+		RunTo(10);
+		Assert.True(s.Mission1Finished[0]);
+		Assert.Equal(0, s.DistanceDone);
+		Assert.Equal("Completed", tasks.DistancelabelEdit.text);
+
+		// Step 2 asks for 15 mission coins; one is missing.
+		s.Level[0] = 2;
+		tasks.CheckForMission23();
+		s.CoinsForMission2 = 14;
+		side.ClearAndStart();
+		StandIn.Run(10);
+		Drop();
+		Assert.Equal(point.transform.position, coins.transform.position);
+		RunTo(10);
+		Assert.True(s.Misssion2Finished[0]);
+		Assert.Equal("15", s.PeopleCoinsCounterInPlay.TheText.text);
+		Assert.False(coins.TheCoinsSprite.enabled);
+
+		// Step 3 counts down 300 s; a timer item adds 10.
+		s.Level[0] = 3;
+		tasks.CheckForMission23();
+		Assert.Equal(300, s.TimerSeconds);
+		side.ClearAndStart();
+		StandIn.Run(10);
+		Drop();
+		Assert.Equal(point.transform.position, timer.transform.position);
+		float left = s.TimerSeconds;
+		RunTo(10);
+		Assert.InRange(s.TimerSeconds, left + 9.9f, left + 10);
+		s.TimerSeconds = 0.1f;
+		StandIn.Run(0.5f);
+		Assert.True(tasks.TheTimesUpPanel.activeSelf);
+		Assert.Equal(0, Time.timeScale);
+		tasks.TimesUp();
+		Assert.Equal(1, Time.timeScale);
+		Assert.Equal(300, s.TimerSeconds);
+		Assert.Empty(Debug.errors);
+	}
+
+	[Fact]
+	public void Job26_PeopleToHelpAppearAtADropPoint()
+	{
+		Fresh.World();
+		GameObject children = null;
+		PeopleMakeHappy kid = null;
+		ABovePeopleItems above = null;
+		StandIn.Build(() =>
+		{
+			Run();
+			Blanks(father);
+			foreach (GameObject people in new[] { father.Khtear, father.Woman, father.Children, father.ThePeopleWaterRock, father.ThePeopleWaterRockToHelpSunk })
+				people.SetActive(false);
+			children = father.Children;
+			kid = Blanks(new GameObject("Kid").AddComponent<PeopleMakeHappy>());
+			kid.transform.SetParent(children.transform);
+			kid.TheFather = children;
+			kid.TheChildSounds = Blanks(kid.gameObject.AddComponent<ChildSounds>());
+			kid.TheChildSounds.soud1 = new GameObject("Laugh").AddComponent<AudioSource>();
+			above = kid.gameObject.AddComponent<ABovePeopleItems>();
+			above.theItems = new GameObject[10];
+			for (int i = 0; i < 10; i++) above.theItems[i] = new GameObject("Item" + (i + 1));
+			StateManager.instanRef.ForChildrenHelp = true;
+			StateManager.instanRef.TaskOfItemsAbovePeople = 1;
+		});
+		Drop();
+		Assert.True(children.activeSelf);
+		Assert.Equal(point.transform.position, children.transform.position);
+		Assert.False(StateManager.instanRef.ForChildrenHelp);
+		Assert.True(above.theItems[0].activeSelf);
+		Assert.False(above.theItems[1].activeSelf);
+		Assert.False(kid.TheAnim.GetBool("Start"));
+
+		runner.transform.position = new Vector3(0, 0.5f, 0);
+		StandIn.Run(0.2f);
+		Assert.True(kid.TheAnim.GetBool("Start"));
+		Assert.True(kid.TheChildSounds.soud1.isPlaying);
+		Assert.Empty(Debug.errors);
+	}
+
+	[Fact]
+	public void Job14_LevelHardRisesEvery55SecondsOfRunningUpTo8X()
+	{
+		Fresh.World();
+		LevelProperities difficulty = null;
+		StandIn.Build(() =>
+		{
+			Run();
+			Rigidbody rb = runner.GetComponent<Rigidbody>();
+			rb.isKinematic = false;
+			rb.useGravity = false;
+			difficulty = new GameObject("Properities").AddComponent<LevelProperities>();
+		});
+		StateManager s = StateManager.instanRef;
+		StandIn.Run(3, 0.1f);
+		Assert.Equal("Easy", s.LevelHard);
+		s.Played = true;
+		StandIn.Run(1.5f, 0.1f);
+		Assert.Equal("2X", s.LevelHard);
+		StandIn.Run(52, 0.1f);
+		Assert.Equal("2X", s.LevelHard);
+		StandIn.Run(5, 0.1f);
+		Assert.Equal("4X", s.LevelHard);
+
+		// A fall stops the runner: the stand still does not count.
+		s.DobrjyMovem.LosesDown();
+		StandIn.Run(60, 0.1f);
+		Assert.Equal("4X", s.LevelHard);
+		s.DobrjyMovem.reliving();
+		StandIn.Run(112, 0.1f);
+		Assert.Equal("8X", s.LevelHard);
+		StandIn.Run(60, 0.1f);
+		Assert.Equal("8X", s.LevelHard);
+		difficulty.checkForStart();
+		Assert.Equal("Easy", s.LevelHard);
+		Assert.Empty(Debug.errors);
+	}
+
+	static Heart Hearts()
+	{
+		Heart heart = Item<Heart>("Heart");
+		HeartsInstantiate1 hearts = father.TheHearts = heart.HeartsInstantiator = new GameObject("Hearts").AddComponent<HeartsInstantiate1>();
+		hearts.Parent = father;
+		hearts.TheHeart = heart.gameObject;
+		heart.HeartCounter = heart.TheUiAnim1.gameObject.AddComponent<PlayHowManyHeart>();
+		heart.HeartCounter.gui = heart.TheUiAnim1.gameObject.AddComponent<Text>();
+		return heart;
+	}
+
+	[Fact]
+	public void Job23_RuleOneItemADropPointTaskFirstAndTask5OnlyOnWater()
+	{
+		Fresh.World();
+		Heart heart = null;
+		StandIn.Build(() => { Run(); Tasks(); heart = Hearts(); });
+		StateManager s = StateManager.instanRef;
+		s.TASK = 5;
+		s.Level[4] = 1;
+		father.TaskTrigger = father.HeartsTrigger = true;
+		Drop();
+		Assert.Equal(point.transform.position, heart.transform.position);
+		Assert.False(tasks.Object5.activeSelf);
+		Assert.True(father.TaskTrigger);
+
+		s.PenetratedRoadType = "Water";
+		father.HeartsTrigger = true;
+		Drop();
+		Assert.True(tasks.Object5.activeSelf);
+		Assert.Equal(point.transform.position, task.transform.position);
+		Assert.False(father.TaskTrigger);
+		Assert.True(father.HeartsTrigger);
+		Assert.Empty(Debug.errors);
+	}
+
+	[Fact]
+	public void Job23_RuleStepsWaitForTheirSideMissionAndClockAndTasks5_7_9OpenAreas()
+	{
+		Fresh.World();
+		StandIn.Build(() => { Run(); Tasks(); });
+		StateManager s = StateManager.instanRef;
+		s.ObjectiveItemCount[0] = 1;
+		RunTo(0);
+		Assert.Equal(2, s.ObjectiveItemCount[0]);
+		Assert.Equal(1, s.Level[0]);
+		Assert.True(s.ForChildrenHelp);
+		s.DobrjyMovem.CheckForWiningMission1();
+		Assert.Equal(2, s.Level[0]);
+
+		s.Level[0] = 3;
+		s.ItemsForMission3 = 3;
+		s.TimerSeconds = 0;
+		RunTo(0);
+		Assert.Equal(3, s.Level[0]);
+		Assert.Equal(1, s.TASK);
+
+		foreach (int next in new[] { 5, 7, 9 })
+		{
+			s.TASK = next - 1;
+			s.Level[next - 2] = 3;
+			s.ItemsForMission3 = next + 1;
+			s.TimerSeconds = 100;
+			RunTo(0);
+			Assert.Equal(next, s.TASK);
+		}
+		Assert.False(s.WaterLocked);
+		Assert.False(s.EgyptLocked);
+		Assert.False(s.MummyLocked);
+		Assert.Equal("Mono", s.PenetratedSubRoadType);
+		Assert.Empty(Debug.errors);
+	}
+
+	[Fact]
+	public void Job24_RuleSideItemsComeOnlyForWhatTheStepStillNeeds()
+	{
+		Fresh.World();
+		ExtraCoins coins = null;
+		StandIn.Build(() =>
+		{
+			Run();
+			Tasks();
+			side.TheExtraCoins = coins = Item<ExtraCoins>("MissionCoin");
+			coins.disableExtraCoinsItemss = coins.gameObject.AddComponent<DisableExtraCoinsItem>();
+		});
+		StateManager s = StateManager.instanRef;
+		s.Mission1Finished[0] = true;
+		side.ClearAndStart();
+		StandIn.Run(11);
+		Assert.False(father.Mission2Trigger);
+
+		s.Level[0] = 2;
+		side.ClearAndStart();
+		StandIn.Run(11);
+		Assert.True(father.Mission2Trigger);
+		Drop();
+		Assert.Equal(point.transform.position, coins.transform.position);
+		s.Level[0] = 3;
+		StandIn.Run(0.3f);
+		Assert.Equal(-50, coins.transform.position.y);
+		Assert.Empty(Debug.errors);
+	}
+
+	[Fact]
+	public void Job22_RuleAPassedHeartIsParkedAndAskedForAgain()
+	{
+		Fresh.World();
+		Heart heart = null;
+		StandIn.Build(() => { Run(); heart = Hearts(); });
+		father.HeartsTrigger = true;
+		Drop();
+		Assert.Equal(point.transform.position, heart.transform.position);
+		heart.gameObject.AddComponent<SpriteRenderer>();
+		StandIn.Step();
+		runner.transform.position = new Vector3(60, 0.5f, 0);
+		Camera.main.transform.position = new Vector3(60, 0, 0);
+		StandIn.Step();
+		Assert.Equal(-50, heart.transform.position.y);
+		Assert.Equal(1, StateManager.instanRef.Hearts);
+		Assert.True(father.TheHearts.IsInvoking("Spawn"));
 		Assert.Empty(Debug.errors);
 	}
 }

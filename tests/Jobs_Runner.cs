@@ -7,8 +7,8 @@ public class Jobs_Runner
 {
 	// The run as the main scene holds it: the player (tag "Player", layer 14) with its feet check, a
 	// long road, the camera following him, the lose panel and buttons, the minus-one popup and the
-	// sounds, registered into StateManager as ButtonsFunctions / ButtonsFunctionInplay do.
-	// road: from/to pairs of the road pieces (default one from -10 to 390).
+	// sounds, registered into StateManager as ButtonsFunctions / ButtonsFunctionInplay do; the run
+	// started (Played, "Play", CanPlay). road: from/to pairs of the road pieces (default -10 to 390).
 	static MovementController Runner(Action more = null, params float[] road)
 	{
 		MovementController movem = null;
@@ -81,6 +81,7 @@ public class Jobs_Runner
 	static Vector3 Pos { get { return StateManager.instanRef.DobrjyObject.transform.position; } }
 	static Rigidbody Rigid { get { return StateManager.instanRef.DobrjyRigid; } }
 
+	// A tap on the right half of the screen jumps; the jump is made in the second frame.
 	static void TapJump() { StandIn.Tap(new Vector2(1000, 360)); StandIn.Step(); StandIn.Step(); }
 
 	static void Swipe(float dy) { StandIn.Swipe(new Vector2(640, 360), new Vector2(640, 360 + dy)); StandIn.Run(0.06f); }
@@ -95,6 +96,7 @@ public class Jobs_Runner
 		});
 		StateManager s = StateManager.instanRef;
 		AudioSource hit = s.TheListOfSounds.HitByObstacles;
+		// A shield lets him run through.
 		s.Power_bool_Protect = true;
 		Assert.True(Until(() => Pos.x > 25));
 		Assert.False(movem.IsDead);
@@ -151,6 +153,7 @@ public class Jobs_Runner
 			Pit(75, 5.056f);
 		}, -10, 30, 40, 70, 80, 390);
 		StateManager s = StateManager.instanRef;
+		// With a shield the pit's bridge is up and he runs over it.
 		s.Power_bool_Protect = true;
 		Assert.True(Until(() => Pos.x > 45));
 		Assert.False(movem.IsDead);
@@ -179,6 +182,7 @@ public class Jobs_Runner
 		Assert.Equal(5.056f, Pos.z, 2);
 		Assert.Empty(Debug.errors);
 	}
+
 	[Fact]
 	public void Job18_RopeHoldsTheRunnerUntilAJump()
 	{

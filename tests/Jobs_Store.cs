@@ -289,7 +289,7 @@ public class Jobs_Store
 	public void Job30_WatchVideoForHearts()
 	{
 		Fresh.World();
-		State.IsTherInternet = true;
+		State.CheckConnectionToMasterServer();
 		FreeStoreUI store = Store();
 		HeartAdsManagerMenue offer = HeartOffer();
 		StandIn.Run(0.3f);
