@@ -75,9 +75,14 @@ public static class MainScene
 		GameObject splash = Obj("Splash", canvas, typeof(SplashDisable));
 		GameObject store = Panel("Store", canvas);
 		store.AddComponent<FreeStoreUI>();
-		Obj("HUD", canvas, typeof(Text), typeof(PlayNewAngelCounter), typeof(ExtraMissionCoinsUI));
+		store.AddComponent<StoreColorsButtons>();
+		Obj("Coins", store.transform, typeof(Text), typeof(PLusCoinsCounter));
+		Obj("HeartsGift", store.transform, typeof(Text), typeof(PlusHeartsInGifts));
+		Obj("HUD", canvas, typeof(PlayNewAngelCounter), typeof(ExtraMissionCoinsUI));
+		// The scripts the managers call, each on its own object.
 		foreach (Type t in new[] { typeof(SaveToCloudUIManager), typeof(SignINCloud), typeof(ClothesUIManager), typeof(ActivateCanvas), typeof(LevelUIChose),
-			typeof(CheckForBoats), typeof(CheckForBatenaj), typeof(BoastBatenajUIManage), typeof(OldDamasScrrollerPos), typeof(PositionOfBackViewZero), typeof(GiftsAndNeed) })
+			typeof(CheckForBoats), typeof(CheckForBatenaj), typeof(BoastBatenajUIManage), typeof(OldDamasScrrollerPos), typeof(PositionOfBackViewZero),
+			typeof(GiftsAndNeed), typeof(FacebookManagerInPlay), typeof(EnableHelpedFather) })
 			Obj(t.Name, canvas, t);
 
 		// The managers.
@@ -87,6 +92,12 @@ public static class MainScene
 		taskItem.GetComponent<BoxCollider>().isTrigger = true;
 		taskItem.transform.position = new Vector3(-5000, -100, 0);
 		managers.GetComponent<TasksInstantiate>().KeepItEnable = taskItem;
+		GameObject won = Panel("StepWon", canvas, typeof(WinningUIManagers));
+		TimerForWinning[] counters = new TimerForWinning[4];
+		for (int i = 0; i < 4; i++) counters[i] = Obj("Counter", won.transform, typeof(Text), typeof(TimerForWinning)).GetComponent<TimerForWinning>();
+		counters[0].TaskBool = counters[1].DistanceBool = counters[2].CoinsBool = counters[3].TimeBool = true;
+		Task task = taskItem.GetComponent<Task>();
+		task.TheTaskTimer = counters[0]; task.TheDistanceTimer = counters[1]; task.TheCoinsTimer = counters[2]; task.TheTimeTimer = counters[3];
 		ButtonsFunctions buttons = managers.GetComponent<ButtonsFunctions>();
 		buttons.Dobarji = player;
 		buttons.TheFivehund = Obj("FiveHundred", canvas, typeof(Animator));
@@ -97,6 +108,7 @@ public static class MainScene
 		inplay.TaskyBut = Obj("TaskButton", canvas, typeof(Button));
 		inplay.MinusOne = Obj("MinusOne", canvas, typeof(Animator));
 		inplay.SplsashScreen = splash;
+		inplay.wincou = won;
 		inplay.TheCam = cam.GetComponent<Camera>();
 		SplashDisable splashDisable = splash.GetComponent<SplashDisable>();
 		splashDisable.TheCameras = cam.GetComponent<Camera>();
@@ -109,7 +121,7 @@ public static class MainScene
 		{
 			starts[i] = Piece(areas[i] + "Start", null, null);
 			starts[i].transform.position = new Vector3(-100, -8, 0);
-			Zone("LetsPlay", starts[i].transform, new Vector3(22, 2, 0)).AddComponent<EnableCanPlay>().LetsPlayAnimator = letsPlay;
+			Zone("LetsPlay", starts[i].transform, new Vector3(22, 2, 0), typeof(EnableCanPlay)).GetComponent<EnableCanPlay>().LetsPlayAnimator = letsPlay;
 			Coins(starts[i].transform);
 		}
 		GameObject tutorial = Piece("DamasInviromentTutorial", null, null);
@@ -120,12 +132,12 @@ public static class MainScene
 		string[] steps = { "Jump", "Slide", "RoadUp", "RoadDown", "Task" };
 		for (int i = 0; i < 5; i++)
 		{
-			EnableDisableFunctioneTutorial zone = Zone(steps[i], tutorial.transform, new Vector3(30 + 40 * i, 2, 0)).AddComponent<EnableDisableFunctioneTutorial>();
+			EnableDisableFunctioneTutorial zone = Zone(steps[i], tutorial.transform, new Vector3(30 + 40 * i, 2, 0), typeof(EnableDisableFunctioneTutorial)).GetComponent<EnableDisableFunctioneTutorial>();
 			zone.EnableJump = i == 0; zone.EnableSlide = i == 1; zone.EnableRoadUp = i == 2; zone.EnableRoadDown = i == 3; zone.EnableTask = i == 4;
 			zone.ThePanelJump = jump; zone.ThePanelSlide = slide; zone.ThePanelRoadUp = up; zone.ThePanelRoadDown = down;
 			zone.LetsPlayAnim = letsPlay; zone.pauseButton = pause; zone.JumpPointer = jumpPointer; zone.SlidePointer = slidePointer;
 		}
-		Zone("TaskTutorial", tutorial.transform, new Vector3(180, 1, 0)).AddComponent<TaskTutorial>().gameObject.AddComponent<ShadowManagerObstacles>();
+		Zone("TaskTutorial", tutorial.transform, new Vector3(180, 1, 0), typeof(TaskTutorial), typeof(ShadowManagerObstacles));
 
 		LevelsManagers levels = Obj("LevelsManagers", null, typeof(LevelsManagers)).GetComponent<LevelsManagers>();
 		levels.Dubarji = player;
@@ -163,18 +175,18 @@ public static class MainScene
 		return go;
 	}
 
-	static GameObject Panel(string name, Transform parent)
+	static GameObject Panel(string name, Transform parent, params Type[] components)
 	{
-		GameObject go = Obj(name, parent);
+		GameObject go = Obj(name, parent, components);
 		go.SetActive(false);
 		return go;
 	}
 
 	/// <summary>A trigger box across the three lanes, at a spot local to its parent.</summary>
-	static GameObject Zone(string name, Transform parent, Vector3 at)
+	static GameObject Zone(string name, Transform parent, Vector3 at, params Type[] components)
 	{
-		GameObject go = Obj(name, parent, typeof(BoxCollider));
-		go.GetComponent<BoxCollider>().isTrigger = true;
+		GameObject go = Obj(name, parent, components);
+		go.AddComponent<BoxCollider>().isTrigger = true;
 		go.transform.localPosition = at;
 		go.transform.localScale = new Vector3(1, 6, 16);
 		return go;
@@ -211,7 +223,7 @@ public static class MainScene
 	{
 		GameObject passage = Solid(name, parent, 42);
 		Obj("NewPassengers", passage.transform, typeof(NewPassengers));
-		Zone("Foam", passage.transform, new Vector3(10, 2, 0)).AddComponent<NextlevelFoam>();
+		Zone("Foam", passage.transform, new Vector3(10, 2, 0), typeof(NextlevelFoam));
 		passage.SetActive(false);
 		return passage;
 	}

@@ -24,9 +24,9 @@ public static class Program
 		if (touchToPlay.TheTouchLearning.activeSelf)
 		{
 			Print("first start: the touch tutorial opens");
-			UnityEngine.Object.FindObjectOfType<LevelsManagers>().TheButtonDidntDoneTutorial.onClick.Invoke();
-			Print("tutorial button pressed");
 			LevelsManagers levels = UnityEngine.Object.FindObjectOfType<LevelsManagers>();
+			levels.TheButtonDidntDoneTutorial.onClick.Invoke();
+			Print("tutorial button pressed");
 			for (float end = Time.realtimeSinceStartup + 30; !state.NewTutorialtripleRoadDone && Time.realtimeSinceStartup < end; Step(1))
 				if (Time.timeScale < 1)
 				{

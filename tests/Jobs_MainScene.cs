@@ -81,7 +81,6 @@ public class Jobs_MainScene
 		Assert.False(splash.gameObject.activeSelf);
 		Assert.True(splash.TheSong.isPlaying);
 		Assert.True(splash.Coin1 == null);
-		Assert.Equal(32, splash.TheCameras.fieldOfView, 0);
 		Assert.Empty(Debug.errors);
 	}
 

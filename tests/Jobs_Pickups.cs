@@ -577,6 +577,7 @@ public class JobsPickupsTests
 			Tasks();
 			side.TheExtraCoins = coins = Item<ExtraCoins>("MissionCoin");
 			coins.disableExtraCoinsItemss = coins.gameObject.AddComponent<DisableExtraCoinsItem>();
+			side.TheDistanceItem = Item<DistanceItem>("DistanceItem");
 		});
 		StateManager s = StateManager.instanRef;
 		s.Mission1Finished[0] = true;
