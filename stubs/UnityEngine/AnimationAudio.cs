@@ -8,7 +8,7 @@ namespace UnityEngine
 
 	public struct AnimatorStateInfo { }
 
-	public enum AnimatorUpdateMode { Normal, AnimatePhysics, UnscaledTime }
+	public enum AnimatorUpdateMode { Normal, UnscaledTime }
 
 	public class Animator : Behaviour
 	{
@@ -23,28 +23,18 @@ namespace UnityEngine
 		public void SetFloat(string name, float value) { parameters[name] = value; }
 		public float GetFloat(string name) { object v; return parameters.TryGetValue(name, out v) && v is float ? (float)v : 0; }
 		public void SetInteger(string name, int value) { parameters[name] = value; }
-		public int GetInteger(string name) { object v; return parameters.TryGetValue(name, out v) && v is int ? (int)v : 0; }
 		/// <summary>A trigger stays set until something consumes it; no state machine runs here, so it stays.</summary>
 		public void SetTrigger(string name) { parameters[name] = true; triggers.Add(name); }
-		public void ResetTrigger(string name) { parameters.Remove(name); }
 		public void SetLayerWeight(int layer, float weight) { layerWeights[layer] = weight; }
-		public float GetLayerWeight(int layer) { float w; return layerWeights.TryGetValue(layer, out w) ? w : layer == 0 ? 1 : 0; }
-		public void Play(string stateName) { played.Add(stateName); }
 
-		/// <summary>Every trigger set and state asked to play, in order (stand-in only, for the host to check).</summary>
+		/// <summary>Every trigger set, in order (stand-in only, for the host to check).</summary>
 		public List<string> triggers = new List<string>();
-		public List<string> played = new List<string>();
 	}
-
-	public class AudioClip : Object { }
 
 	public class AudioSource : Behaviour
 	{
 		bool playing;
-		public AudioClip clip;
 		public float volume = 1;
-		public bool loop;
-		public bool mute;
 		public float time;
 		public int plays;
 		public bool isPlaying { get { return playing; } }

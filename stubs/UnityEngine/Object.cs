@@ -36,9 +36,8 @@ namespace UnityEngine
 			return copy;
 		}
 
-		/// <summary>Destroyed at the end of the frame (or after t seconds of game time).</summary>
-		public static void Destroy(Object obj) { Destroy(obj, 0); }
-		public static void Destroy(Object obj, float t) { if (obj != null) World.ScheduleDestroy(obj, t); }
+		/// <summary>Destroyed at the end of the frame.</summary>
+		public static void Destroy(Object obj) { if (obj != null) World.ScheduleDestroy(obj); }
 		public static void DestroyImmediate(Object obj) { if (obj != null) World.DestroyNow(obj); }
 		public static void DontDestroyOnLoad(Object obj)
 		{
@@ -160,8 +159,6 @@ namespace UnityEngine
 			return l.ToArray();
 		}
 
-		public bool CompareTag(string t) { return tag == t; }
-
 		public void SendMessage(string methodName) { World.Send(this, methodName, null, false); }
 		public void SendMessage(string methodName, object value) { World.Send(this, methodName, new object[] { value }, false); }
 
@@ -174,13 +171,6 @@ namespace UnityEngine
 		{
 			foreach (GameObject go in World.Objects()) if (go.tag == tag && go.activeInHierarchy) return go;
 			return null;
-		}
-		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-		public static GameObject[] FindGameObjectsWithTag(string tag)
-		{
-			List<GameObject> l = new List<GameObject>();
-			foreach (GameObject go in World.Objects()) if (go.tag == tag && go.activeInHierarchy) l.Add(go);
-			return l.ToArray();
 		}
 	}
 
@@ -196,7 +186,6 @@ namespace UnityEngine
 		public T[] GetComponents<T>() { return gameObjectValue.GetComponents<T>(); }
 		public T GetComponentInChildren<T>() { return gameObjectValue.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>() { return gameObjectValue.GetComponentsInChildren<T>(); }
-		public bool CompareTag(string t) { return gameObjectValue.tag == t; }
 		internal Component ShallowCopy() { return (Component)MemberwiseClone(); }
 		public void SendMessage(string methodName) { gameObjectValue.SendMessage(methodName); }
 		public void SendMessage(string methodName, object value) { gameObjectValue.SendMessage(methodName, value); }
@@ -226,7 +215,6 @@ namespace UnityEngine
 		public void CancelInvoke() { World.CancelInvokes(this, null); }
 		public void CancelInvoke(string methodName) { World.CancelInvokes(this, methodName); }
 		public bool IsInvoking(string methodName) { return World.IsInvoking(this, methodName); }
-		public bool IsInvoking() { return World.IsInvoking(this, null); }
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return World.StartRoutine(this, routine, null); }
 		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
@@ -238,10 +226,6 @@ namespace UnityEngine
 			IEnumerator routine = (IEnumerator)m.Invoke(this, value == null ? null : new object[] { value });
 			return World.StartRoutine(this, routine, methodName);
 		}
-		public void StopCoroutine(string methodName) { World.StopRoutines(this, methodName, null); }
-		public void StopCoroutine(IEnumerator routine) { World.StopRoutines(this, null, routine); }
-		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.stopped = true; }
-		public void StopAllCoroutines() { World.StopRoutines(this, null, null); }
 		public static void print(object message) { Debug.Log(message); }
 	}
 
@@ -251,7 +235,6 @@ namespace UnityEngine
 	public class StateMachineBehaviour : ScriptableObject
 	{
 		public virtual void OnStateEnter(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
-		public virtual void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
 		public virtual void OnStateUpdate(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
 	}
 
@@ -275,15 +258,7 @@ namespace UnityEngine
 		internal float seconds;
 		public WaitForSecondsRealtime(float seconds) { this.seconds = seconds; }
 	}
-	public class WaitForEndOfFrame : YieldInstruction { }
-	public class WaitForFixedUpdate : YieldInstruction { }
 
 	[AttributeUsage(AttributeTargets.Class)] public class ExecuteInEditMode : Attribute { }
-	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
-	public class RequireComponent : Attribute { public RequireComponent(Type t) { } }
 	[AttributeUsage(AttributeTargets.Field)] public class SerializeField : Attribute { }
-	[AttributeUsage(AttributeTargets.Field)] public class HideInInspector : Attribute { }
-	[AttributeUsage(AttributeTargets.Field)] public class HeaderAttribute : Attribute { public HeaderAttribute(string h) { } }
-	[AttributeUsage(AttributeTargets.Field)] public class RangeAttribute : Attribute { public RangeAttribute(float a, float b) { } }
-	[AttributeUsage(AttributeTargets.Field)] public class TextAreaAttribute : Attribute { }
 }

@@ -8,9 +8,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
-	public enum ForceMode2D { Force, Impulse }
-
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity;
@@ -18,14 +15,9 @@ namespace UnityEngine
 		public bool useGravity = true;
 		public float mass = 1;
 		public float drag;
-		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
-		public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z), ForceMode.Force); }
-		public void AddForce(Vector3 force, ForceMode mode)
-		{
-			velocity += mode == ForceMode.Force ? force / mass * Time.fixedDeltaTime
-				: mode == ForceMode.Acceleration ? force * Time.fixedDeltaTime
-				: mode == ForceMode.Impulse ? force / mass : force;
-		}
+		/// <summary>A force applied over one fixed step.</summary>
+		public void AddForce(Vector3 force) { velocity += force / mass * Time.fixedDeltaTime; }
+		public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z)); }
 	}
 
 	public class Rigidbody2D : Component
@@ -35,11 +27,7 @@ namespace UnityEngine
 		public float gravityScale = 1;
 		public float mass = 1;
 		public float drag;
-		public void AddForce(Vector2 force) { AddForce(force, ForceMode2D.Force); }
-		public void AddForce(Vector2 force, ForceMode2D mode)
-		{
-			velocity += mode == ForceMode2D.Force ? force / mass * Time.fixedDeltaTime : force / mass;
-		}
+		public void AddForce(Vector2 force) { velocity += force / mass * Time.fixedDeltaTime; }
 	}
 
 	/// <summary>Axis-aligned box of a collider in world space.</summary>
@@ -96,17 +84,6 @@ namespace UnityEngine
 		}
 	}
 
-	public class SphereCollider : Collider
-	{
-		public Vector3 center;
-		public float radius = 0.5f;
-		internal override Box WorldBox()
-		{
-			Vector3 s = transform.lossyScale;
-			return new Box(transform.position + Vector3.Scale(center, s), s * (radius * 2));
-		}
-	}
-
 	public class MeshCollider : Collider { public Mesh sharedMesh; }
 
 	public class Collider2D : Behaviour
@@ -128,17 +105,6 @@ namespace UnityEngine
 		{
 			Vector3 s = transform.lossyScale;
 			return new Box(transform.position + Vector3.Scale(offset, s), Vector3.Scale(new Vector3(size.x, size.y, 1), s));
-		}
-	}
-
-	public class CircleCollider2D : Collider2D
-	{
-		public Vector2 offset;
-		public float radius = 0.5f;
-		internal override Box WorldBox()
-		{
-			Vector3 s = transform.lossyScale;
-			return new Box(transform.position + Vector3.Scale(offset, s), s * (radius * 2));
 		}
 	}
 

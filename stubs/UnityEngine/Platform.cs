@@ -15,32 +15,30 @@ namespace UnityEngine
 		public static float unscaledDeltaTime { get; private set; }
 		public static float realtimeSinceStartup { get; private set; }
 		public static float fixedDeltaTime = 0.02f;
-		public static int frameCount { get; private set; }
 		static float scale = 1;
 		/// <summary>0 freezes scaled time (Time.time, Invoke, WaitForSeconds, physics).</summary>
 		public static float timeScale { get { return scale; } set { scale = Math.Max(0, value); } }
 
-		internal static void Reset() { time = 0; deltaTime = 0; unscaledDeltaTime = 0; realtimeSinceStartup = 0; frameCount = 0; scale = 1; fixedDeltaTime = 0.02f; }
+		internal static void Reset() { time = 0; deltaTime = 0; unscaledDeltaTime = 0; realtimeSinceStartup = 0; scale = 1; fixedDeltaTime = 0.02f; }
 		/// <summary>Real time passing with no frame (the app in the background).</summary>
 		internal static void Away(float seconds) { realtimeSinceStartup += seconds; }
 		internal static void BeginFrame(float dt)
 		{
 			unscaledDeltaTime = dt; deltaTime = dt * scale;
-			time += deltaTime; realtimeSinceStartup += dt; frameCount++;
+			time += deltaTime; realtimeSinceStartup += dt;
 		}
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Moved, Ended }
 
 	public struct Touch
 	{
 		public Vector2 position;
 		public Vector2 deltaPosition;
 		public TouchPhase phase;
-		public int fingerId;
 	}
 
-	public enum KeyCode { None, Escape, Space, Return }
+	public enum KeyCode { None, Escape }
 
 	public static class Input
 	{
@@ -69,8 +67,8 @@ namespace UnityEngine
 		public static int height = 720;
 	}
 
-	public enum RuntimePlatform { WindowsEditor, Android, IPhonePlayer, LinuxPlayer }
-	public enum SystemLanguage { English, Arabic, French, Unknown }
+	public enum RuntimePlatform { Android, IPhonePlayer }
+	public enum SystemLanguage { English, Arabic }
 	public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
 
 	public static class Application
@@ -79,7 +77,6 @@ namespace UnityEngine
 		public static SystemLanguage systemLanguage = SystemLanguage.English;
 		public static NetworkReachability internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		public static int loadedLevel { get; private set; }
-		public static string loadedLevelName { get; private set; }
 		/// <summary>What the game asked of the host (stand-in only records).</summary>
 		public static readonly List<string> openedURLs = new List<string>();
 		public static bool quitRequested { get; private set; }
@@ -93,13 +90,12 @@ namespace UnityEngine
 		internal static void SetLoaded(object level)
 		{
 			loadedLevel = level is int ? (int)level : StandIn.SceneIndex((string)level);
-			loadedLevelName = level as string ?? StandIn.SceneName((int)level);
 		}
 		internal static void Reset()
 		{
 			platform = RuntimePlatform.Android; systemLanguage = SystemLanguage.English;
 			internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
-			loadedLevel = -1; loadedLevelName = null; openedURLs.Clear(); quitRequested = false;
+			loadedLevel = -1; openedURLs.Clear(); quitRequested = false;
 		}
 	}
 
@@ -150,9 +146,6 @@ namespace UnityEngine
 		public static int GetInt(string key, int defaultValue = 0) { object v; return Values().TryGetValue(key, out v) && v is int ? (int)v : defaultValue; }
 		public static float GetFloat(string key, float defaultValue = 0) { object v; return Values().TryGetValue(key, out v) && v is float ? (float)v : defaultValue; }
 		public static string GetString(string key, string defaultValue = "") { object v; return Values().TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
-		public static bool HasKey(string key) { return Values().ContainsKey(key); }
-		public static void DeleteKey(string key) { Values().Remove(key); }
-		public static void DeleteAll() { Values().Clear(); }
 
 		/// <summary>Writes the store to its file.</summary>
 		public static void Save()

@@ -10,9 +10,7 @@ namespace UnityEngine
 		public string sortingLayerName = "Default";
 		public int sortingOrder;
 		public Material material;
-		public Material sharedMaterial;
 		internal bool visible;
-		public bool isVisible { get { return visible; } }
 
 		internal static void CheckVisibility()
 		{
@@ -43,8 +41,6 @@ namespace UnityEngine
 	public class Camera : Behaviour
 	{
 		public float fieldOfView = 60;
-		public float orthographicSize = 5;
-		public bool orthographic;
 		public Rect rect = new Rect(0, 0, 1, 1);
 		/// <summary>The first enabled camera tagged "MainCamera".</summary>
 		public static Camera main
@@ -63,7 +59,7 @@ namespace UnityEngine
 	public class Sprite : Object { }
 	public class Font : Object { }
 	public class Mesh : Object { }
-	public class Material : Object { public Color color = Color.white; public Texture mainTexture; }
+	public class Material : Object { public Color color = Color.white; }
 
 	public class MeshFilter : Component
 	{
@@ -94,7 +90,7 @@ namespace UnityEngine
 		}
 	}
 
-	public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
+	public enum ScaleMode { StretchToFill }
 
 	/// <summary>Immediate-mode drawing: nothing is drawn here (OnGUI is not sent).</summary>
 	public static class GUI

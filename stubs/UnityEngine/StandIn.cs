@@ -88,6 +88,5 @@ namespace UnityEngine
 			return b;
 		}
 		internal static int SceneIndex(string name) { foreach (KeyValuePair<int, string> kv in names) if (kv.Value == name) return kv.Key; return -1; }
-		internal static string SceneName(int index) { string n; return names.TryGetValue(index, out n) ? n : null; }
 	}
 }

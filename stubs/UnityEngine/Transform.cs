@@ -41,8 +41,6 @@ namespace UnityEngine
 			get { return parentValue == null ? localRotation : parentValue.rotation * localRotation; }
 			set { localRotation = parentValue == null ? value : Quaternion.Euler(value.eulerAngles - parentValue.rotation.eulerAngles); }
 		}
-		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 		public Vector3 lossyScale
 		{
 			get { return parentValue == null ? localScale : Vector3.Scale(parentValue.lossyScale, localScale); }
@@ -50,8 +48,6 @@ namespace UnityEngine
 
 		public void Translate(Vector3 translation) { position += translation; }
 		public void Translate(float x, float y, float z) { position += new Vector3(x, y, z); }
-		public void Rotate(Vector3 euler) { localRotation = Quaternion.Euler(localRotation.eulerAngles + euler); }
-		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
 		/// <summary>Turns the object about y and x so that its forward axis points at the target.</summary>
 		public void LookAt(Transform target, Vector3 worldUp)
 		{
@@ -75,7 +71,6 @@ namespace UnityEngine
 			return at;
 		}
 		public Transform FindChild(string name) { return Find(name); }
-		public bool IsChildOf(Transform other) { for (Transform t = this; t != null; t = t.parentValue) if (t == other) return true; return false; }
 	}
 
 	public class RectTransform : Transform

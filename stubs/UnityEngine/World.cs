@@ -11,12 +11,11 @@ namespace UnityEngine
 	internal static class World
 	{
 		class PendingInvoke { public MonoBehaviour owner; public string method; public float due, repeat; public bool cancelled; }
-		class PendingDestroy { public Object target; public float due; }
 
 		static List<GameObject> objects = new List<GameObject>();
 		static List<PendingInvoke> invokes = new List<PendingInvoke>();
 		static List<Coroutine> routines = new List<Coroutine>();
-		static List<PendingDestroy> destroys = new List<PendingDestroy>();
+		static List<Object> destroys = new List<Object>();
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 		static List<Component> deferred;
 		internal static object pendingLevel;
@@ -26,7 +25,7 @@ namespace UnityEngine
 		{
 			foreach (GameObject go in objects) { go.destroyed = true; foreach (Component c in go.components) c.destroyed = true; }
 			objects = new List<GameObject>(); invokes = new List<PendingInvoke>();
-			routines = new List<Coroutine>(); destroys = new List<PendingDestroy>();
+			routines = new List<Coroutine>(); destroys = new List<Object>();
 			deferred = null; pendingLevel = null; fixedClock = 0;
 		}
 
@@ -208,7 +207,7 @@ namespace UnityEngine
 
 		// ---- Destroy -----------------------------------------------------------------------------------
 
-		internal static void ScheduleDestroy(Object target, float delay) { destroys.Add(new PendingDestroy { target = target, due = Time.time + delay }); }
+		internal static void ScheduleDestroy(Object target) { destroys.Add(target); }
 
 		internal static void DestroyNow(Object target)
 		{
@@ -296,11 +295,6 @@ namespace UnityEngine
 			return co;
 		}
 
-		internal static void StopRoutines(MonoBehaviour owner, string name, IEnumerator routine)
-		{
-			foreach (Coroutine co in routines)
-				if (co.owner == owner && (name == null || co.methodName == name) && (routine == null || co.stack.Contains(routine))) co.stopped = true;
-		}
 		static void StopRoutines(GameObject go) { foreach (Coroutine co in routines) if (co.owner.gameObject == go) co.stopped = true; }
 
 		static bool Ready(Coroutine co)
@@ -332,10 +326,10 @@ namespace UnityEngine
 			co.done = true;
 		}
 
-		static void RunRoutines(Func<object, bool> phase)
+		static void RunRoutines()
 		{
 			foreach (Coroutine co in routines.ToArray())
-				if (!co.stopped && !co.done && co.owner.destroyed == false && phase(co.waiting) && Ready(co)) Advance(co);
+				if (!co.stopped && !co.done && !co.owner.destroyed && Ready(co)) Advance(co);
 			routines.RemoveAll(co => co.stopped || co.done || co.owner.destroyed);
 		}
 
@@ -357,16 +351,14 @@ namespace UnityEngine
 				fixedClock -= Time.fixedDeltaTime;
 				Broadcast("FixedUpdate");
 				Physics.Step(Time.fixedDeltaTime);
-				RunRoutines(w => w is WaitForFixedUpdate);
 			}
 			Broadcast("Update");
 			RunInvokes();
-			RunRoutines(w => !(w is WaitForFixedUpdate) && !(w is WaitForEndOfFrame));
+			RunRoutines();
 			Broadcast("LateUpdate");
 			Renderer.CheckVisibility();
-			RunRoutines(w => w is WaitForEndOfFrame);
-			foreach (PendingDestroy p in destroys.ToArray())
-				if (p.due <= Time.time) { destroys.Remove(p); DestroyNow(p.target); }
+			foreach (Object target in destroys.ToArray()) DestroyNow(target);
+			destroys.Clear();
 			objects.RemoveAll(o => o.destroyed);
 			if (pendingLevel != null) LoadPending();
 		}
