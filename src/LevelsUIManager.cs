@@ -73,13 +73,12 @@ public class LevelsUIManager : MonoBehaviour {
 			TheImagesChosen[5].SetActive(true);
 
 				}else{
-			// This check is separate from the chain below, so images 4 and 3 can both be shown.
 			if (!StateManager.instanRef.EgyptLocked) {
 				
 				TheImagesChosen[4].SetActive(true);
 				
 					}
-			if (!StateManager.instanRef.WaterLocked) {
+			else if (!StateManager.instanRef.WaterLocked) {
 
 				TheImagesChosen[3].SetActive(true);
 				

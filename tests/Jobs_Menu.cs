@@ -212,4 +212,125 @@ public class Jobs_Menu
 		Assert.NotSame(item, S.TheTaskItem);
 		Assert.Empty(Debug.errors);
 	}
+
+	[Fact]
+	public void Job04_RuleInARunTheCardShowsWhatIsLeftOfTheStepsSideMission()
+	{
+		Boot(s => s.NewTutorialtripleRoadDone = true);
+		GameObject card = null;
+		StandIn.Build(() =>
+		{
+			card = Ui("RunCard", null);
+			card.SetActive(false);
+			Ui("Left", card, typeof(Text), typeof(DistanceTaskUIDone)).GetComponent<DistanceTaskUIDone>().gui = card.transform.Find("Left").GetComponent<Text>();
+			Ui("Time", card, typeof(Text), typeof(TimerTaskUI)).GetComponent<TimerTaskUI>().gui = card.transform.Find("Time").GetComponent<Text>();
+			Ui("Before", card, typeof(Text), typeof(LevelMinusOne));
+			Blanks(card);
+		});
+		Find<PlayStateting>().GetComponent<Button>().onClick.Invoke();
+		StandIn.Run(2);
+		TimerTaskUI timer = card.GetComponentInChildren<TimerTaskUI>();
+		string[] shown = new string[3];
+		float[] left = { 125.7f, 12.34f, 9.456f };
+		for (int i = 0; i < 3; i++)
+		{
+			S.TimerSeconds = left[i];
+			card.SetActive(false);
+			card.SetActive(true);
+			shown[i] = timer.gui.text;
+		}
+		Assert.Equal(new[] { "2:05", 12.34f.ToString("F1") + " s", 9.456f.ToString("F2") + " s" }, shown);
+		timer.StartOfNewLevel = true;
+		card.SetActive(false);
+		card.SetActive(true);
+		Assert.Equal("5:00", timer.gui.text);
+
+		// Step 1 counts the metres left down; from step 2 on the label keeps its last value.
+		StandIn.Step();
+		Assert.True(S.DistanceDone < 200);
+		Assert.Equal(S.DistanceDone.ToString("F1") + " m", Label(card, "Left"));
+		S.Level[0] = 2;
+		string kept = Label(card, "Left");
+		StandIn.Run(1);
+		Assert.Equal(kept, Label(card, "Left"));
+		card.SetActive(false);
+		card.SetActive(true);
+		Assert.Equal("1", Label(card, "Before"));
+		Assert.Empty(Debug.errors);
+	}
+
+	[Fact]
+	public void Job05_RuleTheMarksShowTheOneAreaTheMenuWillUse()
+	{
+		Boot(s => { s.NewTutorialtripleRoadDone = true; s.OldDamasLocked = s.WaterLocked = s.EgyptLocked = false; });
+		LevelUIChose main = Find<LevelUIChose>();
+		LevelsUIManager ui = AreasPanel();
+		ui.gameObject.SetActive(true);
+		Assert.Equal("Egypt", S.RoadType);
+		Assert.Equal(new[] { false, false, false, false, true, false }, Chosen(ui));
+		Assert.Same(main.Level4, main.TheMainImage.sprite);
+		Assert.True(ui.GetComponent<LevelTitleChose>().Level4.activeSelf);
+
+		// Egypt bought before Water: still only Egypt.
+		S.WaterLocked = true;
+		ui.gameObject.SetActive(false);
+		ui.gameObject.SetActive(true);
+		Assert.Equal(new[] { false, false, false, false, true, false }, Chosen(ui));
+		Assert.True(ui.Locked3.activeSelf);
+
+		// Task 5 is played on the water, whatever was chosen.
+		S.TASK = 5;
+		S.DidChoseLevel = true;
+		S.TheChoseLevel = 2;
+		ui.gameObject.SetActive(false);
+		ui.gameObject.SetActive(true);
+		StandIn.Run(0.2f);
+		Assert.Equal(new[] { false, false, false, true, false, false }, Chosen(ui));
+		Assert.Same(main.Level3, main.TheMainImage.sprite);
+		Assert.Empty(Debug.errors);
+	}
+
+	[Fact]
+	public void Job25_RuleAFinishedTaskShowsTheNewAreaButtonAndTheLastTaskTheEnd()
+	{
+		Boot(s => { s.NewTutorialtripleRoadDone = true; s.Level[0] = s.Level[1] = 4; s.Level[2] = 1; });
+		WinningUIManagers won = Find<ButtonsFunctionInplay>().wincou.GetComponent<WinningUIManagers>();
+		won.NewLevelUnlocked = true;
+		S.WinCounter();
+		StandIn.Run(1.1f);
+		Assert.True(won.FinishedTaskCompleted.activeSelf && won.StartPanelThird.activeSelf);
+		Assert.False(won.FinishedLevelCompleted.activeSelf || won.StartPanelFirstStep.activeSelf);
+		Assert.Equal(new[] { "Won", "Won", "Playing" }, new[] { won.ButtonAanim.triggers[0], won.ButtonBanim.triggers[0], won.ButtonCanim.triggers[0] });
+		won.Win();
+		won.Unlock();
+		Assert.Equal("Win", won.ButtonCanim.triggers[1]);
+		Assert.Contains("Unlock", won.ButtonAanim.triggers);
+		Assert.True(won.EndPanelFirstStep.activeSelf);
+		won.EnablePlayButton();
+		Assert.True(won.LevelNewPlayButton.activeSelf && won.PlayButtonButton2.enabled);
+		Assert.False(won.PlayButton.activeSelf || won.NewLevelUnlocked);
+
+		// A dead runner keeps the lose screen's time through the clouds.
+		S.DobrjyMovem.IsDead = true;
+		Ui("Clauds", null, typeof(ClaudsChangeScene)).GetComponent<ClaudsChangeScene>().ChangeSeen();
+		Assert.Equal(1, Time.timeScale);
+		S.DobrjyMovem.IsDead = false;
+		won.gameObject.SetActive(false);
+		Assert.Equal(6, UnityEngine.Analytics.Analytics.StandInEvents.FindLast(x => x.Key == "Level Start").Value["levelnumber"]);
+
+		// The tenth task done: step C wins, the end of all tasks shows and no end panel.
+		S.TASK = 10;
+		S.Level[9] = 4;
+		won.ButtonCanim.triggers.Clear();
+		won.gameObject.SetActive(true);
+		won.Win();
+		won.Unlock();
+		Assert.Equal(new[] { "Playing", "Win" }, won.ButtonCanim.triggers);
+		Assert.True(won.FinishedAllTask2.activeSelf);
+		Assert.False(won.EndPanel.activeSelf);
+		won.EnablePlayButton();
+		Assert.True(won.PlayButton.activeSelf && won.PlayButtonButton.enabled);
+		Assert.False(won.LevelNewPlayButton.activeSelf);
+		Assert.Empty(Debug.errors);
+	}
 }
