@@ -18,32 +18,12 @@ public class JobsPickupsTests
 	/// standing at x -100; a drop point at x 10 (off until the road brings it) and the spawn hub.</summary>
 	static void Run()
 	{
-		StateManager s = StateManager.instanRef;
-		new GameObject("Camera") { tag = "MainCamera" }.AddComponent<Camera>();
-		GameObject ground = new GameObject("Ground");
-		ground.transform.position = new Vector3(0, -1, 0);
-		ground.transform.localScale = new Vector3(1000, 1, 20);
-		ground.AddComponent<BoxCollider>();
-		ListOfSounds sounds = new GameObject("Sounds").AddComponent<ListOfSounds>();
-		foreach (FieldInfo f in typeof(ListOfSounds).GetFields())
-			f.SetValue(sounds, new GameObject(f.Name).AddComponent<AudioSource>());
-		s.WinCounter2Panel = new GameObject("StepWonPanel");
-		s.WinCounter2Panel.SetActive(false);
-
-		runner = new GameObject("Dobarji") { tag = "Player" };
-		runner.transform.position = new Vector3(-100, 0.5f, 0);
-		Rigidbody rb = runner.AddComponent<Rigidbody>();
-		rb.isKinematic = true;
-		runner.AddComponent<CapsuleCollider>();
-		runner.AddComponent<Animator>();
-		MovementController m = runner.AddComponent<MovementController>();
-		m.groundCheck = runner.transform;
-		s.DobrjyObject = runner;
-		s.DobrjyAnim = runner.GetComponent<Animator>();
-		s.DobrjyMovem = m;
-		s.DobrjyRigid = rb;
-		s.DobrjyCollider = runner.GetComponent<CapsuleCollider>();
-
+		Scenes.Camera();
+		Scenes.Ground();
+		Scenes.Sounds();
+		StateManager.instanRef.WinCounter2Panel = new GameObject("StepWonPanel");
+		StateManager.instanRef.WinCounter2Panel.SetActive(false);
+		runner = Scenes.Runner(new Vector3(-100, 0.5f, 0), true).gameObject;
 		father = new GameObject("InstantiatorFather").AddComponent<InstantiatorFather>();
 		point = new GameObject("DropPoint");
 		point.transform.position = new Vector3(10, 0, 0);

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 /// <summary>Jobs 9, 11, 12, 13: road pieces and each area's obstacles drawn from the RoadLists pools.</summary>
@@ -13,44 +11,14 @@ public class JobsRoadTests
 	/// registered as ButtonsFunctions.Awake does; it stands on the ground (top y -0.5) at x -100.</summary>
 	static GameObject Runner()
 	{
-		StateManager s = StateManager.instanRef;
-		new GameObject("Camera") { tag = "MainCamera" }.AddComponent<Camera>();
-		GameObject ground = new GameObject("Ground");
-		ground.transform.position = new Vector3(0, -1, 0);
-		ground.transform.localScale = new Vector3(1000, 1, 20);
-		ground.AddComponent<BoxCollider>();
-		ListOfSounds sounds = new GameObject("Sounds").AddComponent<ListOfSounds>();
-		foreach (FieldInfo f in typeof(ListOfSounds).GetFields())
-			f.SetValue(sounds, new GameObject(f.Name).AddComponent<AudioSource>());
-		s.ObstacleTrigSound = new GameObject("LosingSound") { tag = "LosingSound" };
-		s.ObstacleTrigSound.AddComponent<AudioSource>();
-		s.ObstacleTrigSound.AddComponent<AudioEnabl>();
-		s.MinusOne = new GameObject("MinusOne");
-		s.MinusOne.AddComponent<Animator>();
-		s.PauseButton = new GameObject("Pause");
-		s.TaskyButton = new GameObject("Tasky");
-		s.TaskyButton.AddComponent<Button>();
-		s.LoseObstacleCounterPanel = new GameObject("LosePanel");
-		s.LoseObstacleCounterPanel.SetActive(false);
-
-		GameObject r = new GameObject("Dobarji") { tag = "Player" };
-		r.transform.position = Far;
-		Rigidbody rb = r.AddComponent<Rigidbody>();
-		rb.isKinematic = true;
-		r.AddComponent<CapsuleCollider>();
-		r.AddComponent<Animator>();
-		MovementController m = r.AddComponent<MovementController>();
-		m.groundCheck = new GameObject("Feet").transform;
-		m.groundCheck.SetParent(r.transform);
-		m.groundCheck.localPosition = new Vector3(0, -0.9f, 0);
+		Scenes.Camera();
+		Scenes.Ground();
+		Scenes.Sounds();
+		Scenes.LoseFlow();
+		MovementController m = Scenes.Runner(Far, true, -0.9f);
 		m.theSplach = new GameObject("Splash").AddComponent<WaterSplash>();
 		m.theSplach.TheSplach = new GameObject("SplashFx");
-		s.DobrjyObject = r;
-		s.DobrjyAnim = r.GetComponent<Animator>();
-		s.DobrjyMovem = m;
-		s.DobrjyRigid = rb;
-		s.DobrjyCollider = r.GetComponent<CapsuleCollider>();
-		return r;
+		return m.gameObject;
 	}
 
 	static RoadLists Lists()

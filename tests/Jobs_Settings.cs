@@ -47,12 +47,7 @@ public class Jobs_Settings
 		Scene s = new Scene();
 		StandIn.Build(() =>
 		{
-			GameObject runner = Blank("Dobrjy");
-			runner.tag = "Player";
-			runner.AddComponent<Animator>();
-			runner.AddComponent<Rigidbody>().isKinematic = true;
-			s.Runner = runner.AddComponent<MovementController>();
-			s.Runner.groundCheck = runner.transform;
+			s.Runner = Scenes.Runner(Vector3.zero, true);
 			GameObject angel = Blank("AngelSound");
 			angel.tag = "AngelCollectSound";
 			angel.AddComponent<AudioSource>();
@@ -66,7 +61,7 @@ public class Jobs_Settings
 			s.Store.InviteOffer = Blank("InviteOffer", s.Store.gameObject);
 
 			ButtonsFunctions b = s.Buttons = Blank("Buttons").AddComponent<ButtonsFunctions>();
-			b.Dobarji = runner;
+			b.Dobarji = s.Runner.gameObject;
 			b.AudioSound = angel;
 			b.TheFivehund = Blank("FiveHundred");
 			b.TheFivehund.AddComponent<Animator>();

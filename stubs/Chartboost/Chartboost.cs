@@ -27,10 +27,6 @@ namespace ChartboostSDK
 	{
 		/// <summary>stand-in only: whether the ad network has ads to hand out when one is cached.</summary>
 		public static bool StandInAdsAvailable;
-		/// <summary>stand-in only: the reward a completed rewarded video reports.</summary>
-		public static int StandInReward = 1;
-		/// <summary>stand-in only: how many rewarded videos were shown.</summary>
-		public static int StandInRewardedVideoShows;
 		/// <summary>stand-in only: how many interstitials were shown.</summary>
 		public static int StandInInterstitialShows;
 
@@ -44,8 +40,6 @@ namespace ChartboostSDK
 		public static void StandInReset()
 		{
 			StandInAdsAvailable = false;
-			StandInReward = 1;
-			StandInRewardedVideoShows = 0;
 			StandInInterstitialShows = 0;
 			rewardedVideos.Clear();
 			interstitials.Clear();
@@ -56,12 +50,6 @@ namespace ChartboostSDK
 		public static void StandInMakeRewardedVideoReady(CBLocation location)
 		{
 			rewardedVideos.Add(location);
-		}
-
-		/// <summary>stand-in only: an interstitial is ready at this location.</summary>
-		public static void StandInMakeInterstitialReady(CBLocation location)
-		{
-			interstitials.Add(location);
 		}
 
 		public static bool hasRewardedVideo(CBLocation location)
@@ -81,10 +69,9 @@ namespace ChartboostSDK
 		{
 			if (rewardedVideos.Remove(location))
 			{
-				StandInRewardedVideoShows++;
 				if (didCompleteRewardedVideo != null)
 				{
-					didCompleteRewardedVideo(location, StandInReward);
+					didCompleteRewardedVideo(location, 1);
 				}
 			}
 		}

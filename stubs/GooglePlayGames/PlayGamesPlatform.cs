@@ -14,14 +14,9 @@ namespace GooglePlayGames
 		public static bool StandInSignInSucceeds;
 		/// <summary>stand-in only: saved games, file name -> data.</summary>
 		public static readonly Dictionary<string, byte[]> StandInSaves = new Dictionary<string, byte[]>();
-		/// <summary>stand-in only: saved games' descriptions, file name -> description.</summary>
-		public static readonly Dictionary<string, string> StandInSaveDescriptions = new Dictionary<string, string>();
-		/// <summary>stand-in only: achievement id -> highest progress reported (0-100).</summary>
-		public static readonly Dictionary<string, double> StandInAchievements = new Dictionary<string, double>();
-		/// <summary>stand-in only: the save the player picks in the select UI; null: the player closes it.</summary>
-		public static string StandInSelectFilename;
-		/// <summary>stand-in only: how often the achievements UI was shown.</summary>
-		public static int StandInAchievementsUIShown;
+		// Saved games' descriptions (file name -> description) and achievements (id -> highest progress, 0-100).
+		internal static readonly Dictionary<string, string> descriptions = new Dictionary<string, string>();
+		internal static readonly Dictionary<string, double> achievements = new Dictionary<string, double>();
 
 		static PlayGamesPlatform instance;
 		internal PlayGamesClientConfiguration configuration;
@@ -51,10 +46,8 @@ namespace GooglePlayGames
 			instance = null;
 			StandInSignInSucceeds = false;
 			StandInSaves.Clear();
-			StandInSaveDescriptions.Clear();
-			StandInAchievements.Clear();
-			StandInSelectFilename = null;
-			StandInAchievementsUIShown = 0;
+			descriptions.Clear();
+			achievements.Clear();
 		}
 
 		public static void InitializeInstance(PlayGamesClientConfiguration configuration)
@@ -83,8 +76,8 @@ namespace GooglePlayGames
 			if (done)
 			{
 				double before;
-				StandInAchievements.TryGetValue(achievementID, out before);
-				StandInAchievements[achievementID] = Math.Max(before, progress);
+				achievements.TryGetValue(achievementID, out before);
+				achievements[achievementID] = Math.Max(before, progress);
 			}
 			if (callback != null)
 			{
@@ -92,12 +85,9 @@ namespace GooglePlayGames
 			}
 		}
 
+		/// <summary>The achievements screen: nothing is drawn here.</summary>
 		public void ShowAchievementsUI()
 		{
-			if (user.authenticated)
-			{
-				StandInAchievementsUIShown++;
-			}
 		}
 	}
 

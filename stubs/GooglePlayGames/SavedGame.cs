@@ -131,23 +131,22 @@ namespace GooglePlayGames.BasicApi.SavedGame
 				PlayGamesPlatform.StandInSaves[metadata.Filename] = (byte[])updatedBinaryData.Clone();
 				if (updateForMetadata.IsDescriptionUpdated)
 				{
-					PlayGamesPlatform.StandInSaveDescriptions[metadata.Filename] = updateForMetadata.UpdatedDescription;
+					PlayGamesPlatform.descriptions[metadata.Filename] = updateForMetadata.UpdatedDescription;
 				}
 				callback(SavedGameRequestStatus.Success, Metadata(metadata.Filename, false));
 			}
 		}
 
-		/// <summary>The player picks PlayGamesPlatform.StandInSelectFilename if that save exists, else closes the UI.</summary>
+		/// <summary>The player picks the first save listed; with none, the player closes the UI.</summary>
 		public void ShowSelectSavedGameUI(string uiTitle, uint maxDisplayedSavedGames, bool showCreateSaveUI, bool showDeleteSaveUI, Action<SelectUIStatus, ISavedGameMetadata> callback)
 		{
-			string chosen = PlayGamesPlatform.StandInSelectFilename;
 			if (!platform.localUser.authenticated)
 			{
 				callback(SelectUIStatus.AuthenticationError, null);
 			}
-			else if (chosen != null && PlayGamesPlatform.StandInSaves.ContainsKey(chosen))
+			else if (PlayGamesPlatform.StandInSaves.Count > 0)
 			{
-				callback(SelectUIStatus.SavedGameSelected, Metadata(chosen, false));
+				callback(SelectUIStatus.SavedGameSelected, Metadata(System.Linq.Enumerable.First(PlayGamesPlatform.StandInSaves.Keys), false));
 			}
 			else
 			{
@@ -158,7 +157,7 @@ namespace GooglePlayGames.BasicApi.SavedGame
 		static SavedGameMetadata Metadata(string filename, bool open)
 		{
 			string description;
-			PlayGamesPlatform.StandInSaveDescriptions.TryGetValue(filename, out description);
+			PlayGamesPlatform.descriptions.TryGetValue(filename, out description);
 			return new SavedGameMetadata { Filename = filename, Description = description ?? "", IsOpen = open };
 		}
 	}
