@@ -88,10 +88,33 @@ public static class MainScene
 		// The managers.
 		GameObject managers = Obj("Managers", null, typeof(ButtonsFunctions), typeof(ButtonsFunctionInplay), typeof(ObstaclesManagers), typeof(LevelProperities),
 			typeof(ChangeTheLevelManager), typeof(InstantiatorFather), typeof(TasksInstantiate), typeof(PowersInstantiate1), typeof(HeartsInstantiate1), typeof(Mission2Instantiators));
-		GameObject taskItem = Obj("TaskItem", null, typeof(BoxCollider), typeof(Task));
-		taskItem.GetComponent<BoxCollider>().isTrigger = true;
-		taskItem.transform.position = new Vector3(-5000, -100, 0);
-		managers.GetComponent<TasksInstantiate>().KeepItEnable = taskItem;
+		// What the spawners place at the drop points, parked under one object off the road: the task item
+		// (one sprite per task), the four powers with their bars in the HUD, the heart with its counter.
+		Transform parked = Obj("Pickups", null).transform;
+		parked.position = new Vector3(-5000, -100, 0);
+		TasksInstantiate tasks = managers.GetComponent<TasksInstantiate>();
+		GameObject taskItem = tasks.KeepItEnable = Pickup("TaskItem", parked, typeof(Task));
+		tasks.theShade = taskItem.GetComponent<ShadowManagerObstacles>();
+		tasks.theShadeLayer = taskItem.GetComponent<ObstacleSpriteLayer>();
+		for (int i = 1; i <= 10; i++) typeof(TasksInstantiate).GetField("Object" + i).SetValue(tasks, Panel("Item" + i, taskItem.transform, typeof(SpriteRenderer)));
+		PowersInstantiate1 powers = managers.GetComponent<PowersInstantiate1>();
+		MainParController bars = Obj("PowerBars", canvas, typeof(MainParController)).GetComponent<MainParController>();
+		Type[] kinds = { typeof(PowerProtect), typeof(PowerHeighJump), typeof(PowerMagnet), typeof(PowerDoubleJump) };
+		string[] barNames = { "Protect", "HighSpeed", "Magnet", "DoubleJump" };
+		powers.Objects = new GameObject[4]; powers.TheItems = new ObstacleSpriteLayer[4]; powers.TheShades = new ObstacleSpriteLayer[4]; powers.ShadowManager = new ShadowManagerObstacles[4];
+		bars.Sons2 = new GameObject[4]; bars.SonsAnims = new Animator[4]; bars.SonsPowerBars = new PowerBar[4];
+		for (int i = 0; i < 4; i++)
+		{
+			GameObject item = powers.Objects[i] = Pickup(kinds[i].Name, parked, kinds[i]);
+			powers.TheItems[i] = item.GetComponent<ObstacleSpriteLayer>();
+			powers.ShadowManager[i] = item.GetComponent<ShadowManagerObstacles>();
+			powers.TheShades[i] = powers.ShadowManager[i].sRendereObject.GetComponent<ObstacleSpriteLayer>();
+			bars.SonsPowerBars[i] = (bars.Sons2[i] = Panel(barNames[i], bars.transform, typeof(Animator), typeof(PowerBar))).GetComponent<PowerBar>();
+			bars.SonsPowerBars[i].PowerName = barNames[i];
+			bars.SonsAnims[i] = bars.Sons2[i].GetComponent<Animator>();
+		}
+		managers.GetComponent<HeartsInstantiate1>().TheHeart = Pickup("Heart", parked, typeof(Heart));
+		Obj("HeartsCount", canvas, typeof(Text), typeof(Animator), typeof(PlayHowManyHeart));
 		GameObject won = Panel("StepWon", canvas, typeof(WinningUIManagers));
 		TimerForWinning[] counters = new TimerForWinning[4];
 		for (int i = 0; i < 4; i++) counters[i] = Obj("Counter", won.transform, typeof(Text), typeof(TimerForWinning)).GetComponent<TimerForWinning>();
@@ -137,7 +160,8 @@ public static class MainScene
 			zone.ThePanelJump = jump; zone.ThePanelSlide = slide; zone.ThePanelRoadUp = up; zone.ThePanelRoadDown = down;
 			zone.LetsPlayAnim = letsPlay; zone.pauseButton = pause; zone.JumpPointer = jumpPointer; zone.SlidePointer = slidePointer;
 		}
-		Zone("TaskTutorial", tutorial.transform, new Vector3(180, 1, 0), typeof(TaskTutorial), typeof(ShadowManagerObstacles));
+		TaskTutorial taught = Zone("TaskTutorial", tutorial.transform, new Vector3(180, 1, 0), typeof(TaskTutorial), typeof(ShadowManagerObstacles)).GetComponent<TaskTutorial>();
+		taught.TheShdaowManage = taught.GetComponent<ShadowManagerObstacles>();
 
 		LevelsManagers levels = Obj("LevelsManagers", null, typeof(LevelsManagers)).GetComponent<LevelsManagers>();
 		levels.Dubarji = player;
@@ -228,7 +252,8 @@ public static class MainScene
 		return passage;
 	}
 
-	/// <summary>A road piece: solid ground across the lanes, and at its end the ground tile that lays the next piece there.</summary>
+	/// <summary>A road piece: solid ground across the lanes, and at its end the ground tile that lays the next piece there;
+	/// a pool piece also has drop points.</summary>
 	static GameObject Piece(string name, Transform parent, Type pool)
 	{
 		GameObject piece = Solid(name, parent, Length);
@@ -237,6 +262,25 @@ public static class MainScene
 		tile.transform.localPosition = new Vector3(Length, 0, 0);
 		tile.Center = tile.gameObject;
 		tile.EasyList = tile.HardList = new[] { tile.gameObject };
+		// A pool piece's drop points, on the middle lane: when one comes into view, what a spawner asked for is placed there.
+		for (float at = Length / 8; pool != null && at < Length; at += Length / 4)
+		{
+			PlaceToDropInitiate drop = Obj("PlaceToDrop", piece.transform, typeof(SpriteRenderer), typeof(PlaceToDropInitiate)).GetComponent<PlaceToDropInitiate>();
+			drop.transform.localPosition = new Vector3(at, 1, 0);
+			drop.thePos = drop.gameObject;
+		}
 		return piece;
+	}
+
+	/// <summary>A pickup parked under 'parked': its trigger box and sprite, the sprite's layer by lane, and its shadow.</summary>
+	static GameObject Pickup(string name, Transform parked, Type script)
+	{
+		GameObject go = Obj(name, parked, typeof(BoxCollider), typeof(SpriteRenderer), typeof(ObstacleSpriteLayer), typeof(ShadowManagerObstacles), script);
+		go.GetComponent<BoxCollider>().isTrigger = true;
+		ShadowManagerObstacles shade = go.GetComponent<ShadowManagerObstacles>();
+		shade.thefather = go;
+		shade.sRendereObject = Obj("Shadow", go.transform, typeof(SpriteRenderer), typeof(ObstacleSpriteLayer));
+		foreach (ObstacleSpriteLayer layer in go.GetComponentsInChildren<ObstacleSpriteLayer>()) layer.sRenderer = layer.GetComponent<SpriteRenderer>();
+		return go;
 	}
 }
