@@ -45,7 +45,7 @@ public class FacebookManagerInPlay : MonoBehaviour {
 
 
   	public void FBlogin(){
-
+		FB.LogInWithReadPermissions(new List<string>(){"public_profile", "user_friends"}, AuthCallBack);
 }
 
 	/// <summary>
@@ -53,6 +53,7 @@ public class FacebookManagerInPlay : MonoBehaviour {
 	/// </summary>
 	void AuthCallBack(IResult result){
 		if(FB.IsLoggedIn == true){
+			StateManager.instanRef.userId = AccessToken.CurrentAccessToken.UserId;
 			QueryScoreFirstTime();
 		}
 

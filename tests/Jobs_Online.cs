@@ -174,7 +174,7 @@ public class Jobs_Online
 	}
 
 	[Fact]
-	public void Job32_RuleTheScoreSyncAdoptsThePlayersHigherServerTotalElseUploadsTheLocalOne()
+	public void Job32_RuleLoginAdoptsThePlayersHigherServerTotalElseUploadsTheLocalOne()
 	{
 		Fresh.World();
 		StateManager s = StateManager.instanRef;
@@ -187,18 +187,28 @@ public class Jobs_Online
 		FB.StandInLogIn("42");
 		s.totalQuaretecs = 120;
 		fb.SetScores();
+		FB.StandInLogOut();
 
-		// Nothing in the source sets userId: the login (not in the source) would keep the player's id.
+		// The login button with the dialog cancelled: nothing changes.
 		s.totalQuaretecs = 3;
-		s.userId = "42";
-		fb.QueryScoreFirstTime();
+		fb.FBlogin();
+		Assert.False(FB.IsLoggedIn);
+		Assert.Equal("", s.userId);
+		Assert.Equal(3, s.totalQuaretecs);
+		Assert.True(s.OldDamasLocked);
+		Assert.Equal(2, FB.StandInPosts.Count);
+
+		// Logged in as the player.
+		FB.StandInLoginUser = "42";
+		fb.FBlogin();
+		Assert.Equal("42", s.userId);
 		Assert.Equal(120, s.totalQuaretecs);
 		Assert.False(s.OldDamasLocked || s.WaterLocked || s.EgyptLocked);
 		Assert.True(s.MummyLocked);
 		Assert.Equal(2, FB.StandInPosts.Count);
 
 		s.totalQuaretecs = 130;
-		fb.QueryScoreFirstTime();
+		fb.FBlogin();
 		Assert.Equal(130, s.totalQuaretecs);
 		Assert.Equal(3, FB.StandInPosts.Count);
 		Assert.StartsWith("130-1-", FB.StandInPosts[2].Fields["score"]);

@@ -1,7 +1,7 @@
 // Stand-in for the Facebook SDK's entry point (FB), its Graph API call and app-request dialog, and
 // the access token of the signed-in user. No network: the Graph API answers from what was posted
 // here, kept in memory (scores, feed), and lists the friends the host set. Nobody is logged in
-// until the host logs in through FB.StandInLogIn.
+// until the host logs in through FB.StandInLogIn, or the login dialog logs in FB.StandInLoginUser.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -63,6 +63,20 @@ namespace Facebook.Unity
 			AccessToken.CurrentAccessToken = new AccessToken { UserId = userId };
 		}
 
+		/// <summary>stand-in only: the user whom the login dialog logs in; with nobody named the dialog is cancelled.</summary>
+		public static string StandInLoginUser;
+
+		public static void LogInWithReadPermissions(IEnumerable<string> permissions, FacebookDelegate<ILoginResult> callback)
+		{
+			if (StandInLoginUser == null)
+			{
+				callback(new Result { Cancelled = true, ResultDictionary = new Dictionary<string, object> { { "cancelled", true } } });
+				return;
+			}
+			StandInLogIn(StandInLoginUser);
+			callback(Answer("user_id", StandInLoginUser));
+		}
+
 		/// <summary>stand-in only: the player logs out.</summary>
 		public static void StandInLogOut()
 		{
@@ -73,6 +87,7 @@ namespace Facebook.Unity
 		public static void StandInReset()
 		{
 			AccessToken.CurrentAccessToken = null;
+			StandInLoginUser = null;
 			StandInPosts.Clear();
 			StandInAppRequests.Clear();
 			StandInInvitableFriends.Clear();

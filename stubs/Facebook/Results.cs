@@ -1,5 +1,5 @@
 // Stand-in for the Facebook SDK's result types: the callback delegate and the results a Graph API
-// call or an app-request dialog hands back.
+// call, the login dialog or an app-request dialog hands back.
 using System.Collections.Generic;
 
 namespace Facebook.Unity
@@ -19,6 +19,10 @@ namespace Facebook.Unity
 	{
 	}
 
+	public interface ILoginResult : IResult
+	{
+	}
+
 	public interface IAppRequestResult : IResult
 	{
 		string RequestID { get; }
@@ -26,7 +30,7 @@ namespace Facebook.Unity
 		IEnumerable<string> To { get; }
 	}
 
-	class Result : IGraphResult, IAppRequestResult
+	class Result : IGraphResult, ILoginResult, IAppRequestResult
 	{
 		public IDictionary<string, object> ResultDictionary { get; set; }
 		public string Error { get; set; }
