@@ -5,10 +5,10 @@ using Facebook.Unity;
 
 /// <summary>
 /// The store's free side. The first Facebook login, a review, a video for coins and a post each
-/// pay the 500-angel bonus (addtheAngels, which ButtonsFunctions pays); a video for hearts pays the
-/// hearts its gift shows; an invitation pays 50 a friend invited. Videos, post and invitation pay
-/// once a mission (Task.CheckForFreeItems re-arms them); a video pays only when the ad says it was
-/// watched to its end.
+/// pay the 500-angel bonus (addtheAngels, which ButtonsFunctions pays; the store's total counts up
+/// to it); a video for hearts pays the hearts its gift shows; an invitation pays 50 a friend
+/// invited. Videos, post and invitation pay once a mission (Task.CheckForFreeItems re-arms them); a
+/// video pays only when the ad says it was watched to its end.
 /// </summary>
 public class FreeStoreUI : MonoBehaviour {
 
@@ -26,10 +26,6 @@ public class FreeStoreUI : MonoBehaviour {
 	System.Action VideoPaid;
 	bool ChartboostVideo;
 
-	void Awake(){
-		Chartboost.didCompleteRewardedVideo += ChartboostCompleted;
-	}
-
 	void OnDestroy(){
 		Chartboost.didCompleteRewardedVideo -= ChartboostCompleted;
 	}
@@ -43,6 +39,7 @@ public class FreeStoreUI : MonoBehaviour {
 		if(LogInDonee){
 			LogInDonee = false;
 			StateManager.instanRef.addtheAngels = true;
+			TheCoinsCounter.Check();
 		}
 		// ButtonsFunctions.YesToReview marks the review; once the player is back,
 		// ButtonsFunctionInplay.OnApplicationPause has set ReviewCheckAlwaysDisable if the trip to
@@ -51,6 +48,7 @@ public class FreeStoreUI : MonoBehaviour {
 			ReviewDone = false;
 			if(StateManager.instanRef.ReviewCheckAlwaysDisable){
 				StateManager.instanRef.addtheAngels = true;
+				TheCoinsCounter.Check();
 			}
 			CheckButtons();
 		}
@@ -93,6 +91,9 @@ public class FreeStoreUI : MonoBehaviour {
 			Advertisement.Show("rewardedVideoZone", new ShowOptions { resultCallback = VideoResult });
 		}else if(Chartboost.hasRewardedVideo(CBLocation.Default)){
 			ChartboostVideo = true;
+			// Heard from here, as the store may never have been opened.
+			Chartboost.didCompleteRewardedVideo -= ChartboostCompleted;
+			Chartboost.didCompleteRewardedVideo += ChartboostCompleted;
 			Chartboost.showRewardedVideo(CBLocation.Default);
 		}
 	}
@@ -124,6 +125,7 @@ public class FreeStoreUI : MonoBehaviour {
 		if(!StateManager.instanRef.VideoCoinsSaveWatched){
 			StateManager.instanRef.VideoCoinsSaveWatched = true;
 			StateManager.instanRef.addtheAngels = true;
+			TheCoinsCounter.Check();
 		}
 		CheckButtons();
 	}
@@ -134,6 +136,7 @@ public class FreeStoreUI : MonoBehaviour {
 			if(!StateManager.instanRef.PostSaveNumberDone){
 				StateManager.instanRef.PostSaveNumberDone = true;
 				StateManager.instanRef.addtheAngels = true;
+				TheCoinsCounter.Check();
 			}
 			CheckButtons();
 		}

@@ -5,6 +5,7 @@ using UnityEngine;
 /// GoingDownca lets it sink below the height it started at (so a fall into a hole is not followed).
 /// On a rope it keeps to the rope (PosForCameraInRope) and holds its x while CameraStopInX; it
 /// zooms in while ZoomForDeath and snaps back to the runner after a continue (NewRelivingForCam).
+/// The field of view is the scripts' own otherwise.
 /// </summary>
 public class SmoothFollow : MonoBehaviour
 {
@@ -20,13 +21,13 @@ public class SmoothFollow : MonoBehaviour
 	private Vector3 offset;
 	private float restY;
 	private float designFieldOfView;
-	private float normalFieldOfView;
+	private float foundFieldOfView, zoomedFieldOfView;
+	private bool zooming;
 
 	void Awake()
 	{
 		cam = GetComponent<Camera>();
 		designFieldOfView = cam.fieldOfView;
-		normalFieldOfView = cam.fieldOfView;
 	}
 
 	void Start()
@@ -40,8 +41,7 @@ public class SmoothFollow : MonoBehaviour
 	{
 		float aspect = (float)Screen.width / Screen.height;
 		float halfHeight = Mathf.Tan(designFieldOfView * 0.5f * Mathf.Deg2Rad) * designAspect / aspect;
-		normalFieldOfView = 2f * Mathf.Atan(halfHeight) * Mathf.Rad2Deg;
-		cam.fieldOfView = normalFieldOfView;
+		cam.fieldOfView = 2f * Mathf.Atan(halfHeight) * Mathf.Rad2Deg;
 	}
 
 	void LateUpdate()
@@ -76,7 +76,24 @@ public class SmoothFollow : MonoBehaviour
 			pos.y = Mathf.Lerp(pos.y, wantedY, heightDamping * Time.deltaTime);
 		}
 		transform.position = pos;
-		float wantedFieldOfView = StateManager.instanRef.ZoomForDeath ? deathFieldOfView : normalFieldOfView;
-		cam.fieldOfView = Mathf.Lerp(cam.fieldOfView, wantedFieldOfView, zoomDamping * Time.deltaTime);
+		// The field of view the scripts set holds; the death zoom gives it back when it ends.
+		if (StateManager.instanRef.ZoomForDeath)
+		{
+			if (!zooming)
+			{
+				zooming = true;
+				foundFieldOfView = cam.fieldOfView;
+			}
+			cam.fieldOfView = zoomedFieldOfView = Mathf.Lerp(cam.fieldOfView, deathFieldOfView, zoomDamping * Time.deltaTime);
+		}
+		else if (zooming)
+		{
+			zooming = false;
+			// Unless a script has set another since (the menu's, after a replay).
+			if (cam.fieldOfView == zoomedFieldOfView)
+			{
+				cam.fieldOfView = foundFieldOfView;
+			}
+		}
 	}
 }

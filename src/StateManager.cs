@@ -137,9 +137,22 @@ public class StateManager : MonoBehaviour {
 	public string thePosYstateOldDamas = "";
 	public float DeathYplace, PosyForMonoDamasFallDown;
 	public Vector2 PosForCameraInRope;
-	public bool CameraStopInX, ZoomForDeath, StuckInGenenral, FallDoWnState, FallDownBehind, LostCounter, CounterToPlay, beforNight;
+	public bool CameraStopInX, ZoomForDeath, StuckInGenenral, FallDoWnState, FallDownBehind, LostCounter, CounterToPlay;
 	public string MorningNightStat = "Morning";
 	public Color GrassSpriteColor = Color.white, SpriteColo2 = Color.white;
+	bool night;
+	/// <summary>
+	/// Night, asked for by MorningNight and ended when the menu is built: the state and the tint that
+	/// the windows, grass and sprites read follow it.
+	/// </summary>
+	public bool beforNight {
+		get { return night; }
+		set {
+			night = value;
+			MorningNightStat = value ? "Night" : "Morning";
+			GrassSpriteColor = SpriteColo2 = value ? new Color (0.45f, 0.5f, 0.75f) : Color.white;
+		}
+	}
 	public bool Check1, Check2, Check3, Check4, PlaySceneHowManyFontSizeWin;
 
 	// The one cloud save file, the achievement of each task, and the areas whose resources are loaded.

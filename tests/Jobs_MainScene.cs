@@ -81,6 +81,9 @@ public class Jobs_MainScene
 		Assert.False(splash.gameObject.activeSelf);
 		Assert.True(splash.TheSong.isPlaying);
 		Assert.True(splash.Coin1 == null);
+		// The run's zoom that the closing splash set holds.
+		StandIn.Run(1);
+		Assert.Equal(32, splash.TheCameras.fieldOfView);
 		Assert.Empty(Debug.errors);
 	}
 

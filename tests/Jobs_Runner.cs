@@ -311,10 +311,15 @@ public class Jobs_Runner
 		Fresh.World();
 		Transform background = null;
 		MorningNight clock = null;
+		SpriteRenderer grass = null;
 		MovementController movem = Runner(() => {
 			background = new GameObject("BackGround").transform;
 			background.gameObject.AddComponent<velocityDuePlayer>().ratio = 0.5f;
 			clock = new GameObject("MorningNight").AddComponent<MorningNight>();
+			// Grass kept in view.
+			grass = new GameObject("Grass").AddComponent<SpriteRenderer>();
+			grass.gameObject.AddComponent<GrassSpriteMorningNigh>();
+			grass.transform.SetParent(Camera.main.transform, false);
 		});
 		StateManager s = StateManager.instanRef;
 		Transform cam = Camera.main.transform;
@@ -335,7 +340,16 @@ public class Jobs_Runner
 		StandIn.Run(71);
 		Assert.InRange(clock.Timer, 79, 81);
 		Assert.True(s.beforNight);
+		Assert.Equal("Night", s.MorningNightStat);
+		Assert.NotEqual(Color.white, grass.color);
+		Assert.Equal(s.SpriteColo2, grass.color);
 		Assert.Equal(-6, cam.position.x - Pos.x, 3);
+
+		// Back in the menu (ButtonsFunctions clears it), morning again.
+		s.beforNight = false;
+		StandIn.Run(0.2f);
+		Assert.Equal("Morning", s.MorningNightStat);
+		Assert.Equal(Color.white, grass.color);
 		Assert.Empty(Debug.errors);
 	}
 

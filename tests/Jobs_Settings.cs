@@ -59,6 +59,7 @@ public class Jobs_Settings
 			s.Store.VideoHeartsOffer = Blank("VideoHeartsOffer", s.Store.gameObject);
 			s.Store.PostOffer = Blank("PostOffer", s.Store.gameObject);
 			s.Store.InviteOffer = Blank("InviteOffer", s.Store.gameObject);
+			s.Store.TheCoinsCounter = Blank("StoreCoins", s.Store.gameObject).AddComponent<Text>().gameObject.AddComponent<PLusCoinsCounter>();
 
 			ButtonsFunctions b = s.Buttons = Blank("Buttons").AddComponent<ButtonsFunctions>();
 			b.Dobarji = s.Runner.gameObject;

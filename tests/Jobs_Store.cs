@@ -338,6 +338,29 @@ public class Jobs_Store
 		Assert.False(State.addtheAngels || State.VideoCoinsSaveWatched);
 	}
 
+	[Fact]
+	public void Job30_RuleAChartboostVideoPaysBeforeTheStoreIsOpenedAndTheStoreCountsUpItsBonus()
+	{
+		Fresh.World();
+		State.AllAngels = 300;
+		MainScene.Load();
+		StandIn.Run(1.5f);
+		// The boat offer's video comes from Chartboost; the store was never opened.
+		Chartboost.StandInMakeRewardedVideoReady(CBLocation.Default);
+		Object.FindObjectOfType<BoastBatenajUIManage>().WatchVideoForBoat();
+		Assert.True(State.NewBoatUsed);
+
+		GameObject store = State.TheSplachManage.TheStoreObject;
+		store.SetActive(true);
+		StandIn.Step();
+		Advertisement.StandInMakeReady("rewardedVideoZone");
+		store.GetComponent<FreeStoreUI>().WatchVideoForCoins();
+		StandIn.Run(2);
+		Assert.Equal(800, State.AllAngels);
+		Assert.Equal("800", store.GetComponentInChildren<PLusCoinsCounter>().GetComponent<Text>().text);
+		Assert.Empty(Debug.errors);
+	}
+
 	// A friend row as FacebookManage expects it: first child holds "Toggle" and "ID", then a name.
 	static GameObject FriendRow()
 	{
