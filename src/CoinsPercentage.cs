@@ -15,6 +15,7 @@ public class CoinsPercentage : MonoBehaviour {
 		if(StateManager.instanRef.DobrjyObject.transform.position.x > transform.position.x && !Trigger && TheChosen != null)
 		{
 			TheChosen.SetActive(false);
+			StateManager.instanRef.TheRoadLists.StandardCoins2.Add(TheChosen);
 			TheChosen = null;
 		}
 		

@@ -14,6 +14,7 @@ public class CoinsPercentage1 : MonoBehaviour {
 		if(StateManager.instanRef.DobrjyObject.transform.position.x > transform.position.x && !Trigger && TheChosen != null)
 		{
 			TheChosen.SetActive(false);
+			StateManager.instanRef.TheRoadLists.StandardCoins1.Add(TheChosen);
 			TheChosen = null;
 		}
 

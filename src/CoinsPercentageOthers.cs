@@ -11,6 +11,7 @@ public class CoinsPercentageOthers : MonoBehaviour {
 		if (StateManager.instanRef.DobrjyObject.transform.position.x >gameObject.transform.position.x && Trigger == false
 			&& TheChosen != null){
 			TheChosen.SetActive (false);
+			StateManager.instanRef.TheRoadLists.StandardCoins3.Add (TheChosen);
 			TheChosen = null;
 		}
 	}

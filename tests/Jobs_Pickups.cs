@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
@@ -175,6 +176,36 @@ public class JobsPickupsTests
 		Assert.Equal(2, s.AllAngels);
 		Assert.Equal("2", counter.text);
 		Assert.True(far.transform.position.x < 21);
+		Assert.Empty(Debug.errors);
+	}
+
+	[Fact]
+	public void Job20_RuleAPassedCoinGroupGoesBackToItsPoolForTheNextSpot()
+	{
+		Fresh.World();
+		RoadLists lists = null;
+		StandIn.Build(() =>
+		{
+			Run();
+			lists = new GameObject("RoadLists").AddComponent<RoadLists>();
+			foreach (List<GameObject> pool in new[] { lists.StandardCoins1, lists.StandardCoins2, lists.StandardCoins3 }) pool.Add(new GameObject("Coins"));
+			// Two spots of each kind, 100 apart, for pools of one group each.
+			for (int i = 0; i < 6; i++)
+			{
+				GameObject spot = new GameObject("CoinSpot");
+				spot.transform.position = new Vector3(100 * i, 0, 0);
+				spot.AddComponent<SpriteRenderer>();
+				spot.AddComponent(new[] { typeof(CoinsPercentage1), typeof(CoinsPercentage), typeof(CoinsPercentageOthers) }[i % 3]);
+			}
+		});
+		GameObject[] groups = { lists.StandardCoins1[0], lists.StandardCoins2[0], lists.StandardCoins3[0] };
+		for (int i = 0; i < 6; i++)
+		{
+			Camera.main.transform.position = runner.transform.position = new Vector3(100 * i, 0.5f, 0);
+			StandIn.Step();
+			Assert.True(groups[i % 3].activeSelf);
+			Assert.Equal(100 * i, groups[i % 3].transform.position.x);
+		}
 		Assert.Empty(Debug.errors);
 	}
 
