@@ -50,7 +50,7 @@ public static class MainScene
 		Obj("AngelCollectSound", null, typeof(AudioSource), typeof(AudioEnabl)).tag = "AngelCollectSound";
 		Obj("LosingSound", null, typeof(AudioSource), typeof(AudioEnabl)).tag = "LosingSound";
 
-		// The road: the pool pieces start in the road holders; the first reset puts them in their pools.
+		// The road: two pieces a pool, which start in the road holders (Old Damas' in "OldDamas", as OldDamasAdd asks); the first reset puts them in their pools.
 		RoadLists lists = Obj("RoadLists", null, typeof(RoadLists)).GetComponent<RoadLists>();
 		lists.gameObject.tag = "RoadList";
 		Type[] pools = { typeof(TripelRoadAdd), typeof(MonoRoadAdd), typeof(MonoRoadAdd1), typeof(MonoRoadAdd3), typeof(DamasShiftLeftAdd), typeof(DamasShiftRightAdd),
@@ -58,9 +58,9 @@ public static class MainScene
 			typeof(WaterShiftLeftAdd), typeof(WaterShiftRightAdd), typeof(EgyptTripelRoadAdd), typeof(EgyptMonoRoadAdd), typeof(EgyptMonoRoadAdd1), typeof(EgyptMonoRoadAdd3),
 			typeof(EgyptShiftLeftAdd), typeof(EgyptShiftRightAdd), typeof(MummyTripelRoadAdd), typeof(MummyMonoRoadAdd), typeof(MumyMonoRoadAdd1), typeof(MummyMonoRoadAdd3),
 			typeof(MummyShiftLeftAdd), typeof(MummyShiftRightAdd) };
-		GameObject roads = Obj("Roads", null);
+		GameObject roads = Obj("Roads", null), oldDamas = Obj("OldDamas", null);
 		for (int i = 0; i < pools.Length; i++)
-			for (int n = i < 6 ? 4 : 2; n > 0; n--) Piece(pools[i].Name, roads.transform, pools[i]).transform.position = new Vector3(-5000, -8, 0);
+			for (int n = 2; n > 0; n--) Piece(pools[i].Name, (i / 3 == 2 ? oldDamas : roads).transform, pools[i]).transform.position = new Vector3(-5000, -8, 0);
 		foreach (FieldInfo f in typeof(RoadLists).GetFields())
 			if (f.Name.Contains("Passag")) f.SetValue(lists, Passage(f.Name, roads.transform));
 
@@ -169,7 +169,7 @@ public static class MainScene
 		levels.TheCam = cam.GetComponent<Camera>();
 		levels.DamasStart = starts[0]; levels.OldDamasStart = starts[1]; levels.WaterStart = starts[2]; levels.EgyptStart = starts[3]; levels.MummyStart = starts[4];
 		levels.DamasInviromentTutorial = tutorial;
-		levels.Roads = new[] { roads };
+		levels.Roads = new[] { roads, oldDamas };
 		levels.pauseButton = pause;
 		levels.ThePanelJump = jump; levels.ThePanelSlide = slide; levels.ThePanelRoadUp = up; levels.ThePanelRoadDown = down;
 		levels.LetsPlayAnim = letsPlay;
@@ -233,12 +233,14 @@ public static class MainScene
 		}
 	}
 
-	/// <summary>An object with a ground box across the lanes, from its position to 'length' ahead.</summary>
+	/// <summary>An object with a ground box across the lanes, from its position to 'length' ahead, and a little past its end
+	/// the zone that switches it off once the runner is through (a pool piece then goes back to its pool).</summary>
 	static GameObject Solid(string name, Transform parent, float length)
 	{
 		GameObject go = Obj(name, parent, typeof(BoxCollider));
 		go.GetComponent<BoxCollider>().center = new Vector3(length / 2, -0.5f, 0);
 		go.GetComponent<BoxCollider>().size = new Vector3(length, 1, 16);
+		Zone("Passed", go.transform, new Vector3(length + 10, 2, 0), typeof(BuildingsEnablerDisabler)).GetComponent<BuildingsEnablerDisabler>().Disable = go;
 		return go;
 	}
 
@@ -252,16 +254,16 @@ public static class MainScene
 		return passage;
 	}
 
-	/// <summary>A road piece: solid ground across the lanes, and at its end the ground tile that lays the next piece there;
-	/// a pool piece also has drop points.</summary>
+	/// <summary>A road piece: solid ground across the lanes, and at its end the ground tile that lays the next piece there
+	/// (a lane shifter's end instead puts there the road drawn with it); a pool piece also has drop points.</summary>
 	static GameObject Piece(string name, Transform parent, Type pool)
 	{
 		GameObject piece = Solid(name, parent, Length);
 		if (pool != null) piece.AddComponent(pool);
-		MonoGroundgenerator tile = Obj("Tile", piece.transform, typeof(MeshRenderer), typeof(MonoGroundgenerator)).GetComponent<MonoGroundgenerator>();
-		tile.transform.localPosition = new Vector3(Length, 0, 0);
-		tile.Center = tile.gameObject;
-		tile.EasyList = tile.HardList = new[] { tile.gameObject };
+		GameObject end = Obj("Tile", piece.transform, typeof(MeshRenderer), name.Contains("Shift") ? typeof(WaterAfterShift) : typeof(MonoGroundgenerator));
+		end.transform.localPosition = new Vector3(Length, 0, 0);
+		MonoGroundgenerator tile = end.GetComponent<MonoGroundgenerator>();
+		if (tile != null) { tile.Center = end; tile.EasyList = tile.HardList = new[] { end }; }
 		// A pool piece's drop points, on the middle lane: when one comes into view, what a spawner asked for is placed there.
 		for (float at = Length / 8; pool != null && at < Length; at += Length / 4)
 		{

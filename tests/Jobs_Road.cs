@@ -265,6 +265,23 @@ public class JobsRoadTests
 	}
 
 	[Fact]
+	public void Job09_RuleTheStartsRoadRunsFourMinutesOnPiecesBackFromTheirPools()
+	{
+		Fresh.World();
+		StateManager s = StateManager.instanRef;
+		s.NewTutorialtripleRoadDone = true;
+		MainScene.Load();
+		StandIn.Run(1.5f);
+		Object.FindObjectOfType<PlayStateting>().GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
+		// Frames and physics steps of 0.1 s keep the four minutes quick.
+		Time.fixedDeltaTime = 0.1f;
+		StandIn.Run(240, 0.1f);
+		Assert.True(s.DobrjyObject.transform.position.x > 2500);
+		Assert.InRange(s.DobrjyObject.transform.position.y, -8, -7);
+		Assert.Empty(Debug.errors);
+	}
+
+	[Fact]
 	public void Job11_RuleObstaclesSpareAShieldedRevivedOrAirborneRunner()
 	{
 		Fresh.World();
