@@ -44,7 +44,7 @@ public static class Program
 			Gesture(move);
 			Print(move);
 		}
-		for (int i = 0; i < 12; i++) Run(5);
+		for (int i = 0; i < 12; i++) Run(18);
 		UnityEngine.Object.FindObjectOfType<ButtonsFunctionInplay>().SendMessage("OnApplicationPause", true);
 		Print("app paused: state saved to " + Path.Combine(Path.GetTempPath(), "runner-game-prefs.txt"));
 		if (Debug.errors.Count > 0) Console.WriteLine(Debug.errors.Count + " script errors");
