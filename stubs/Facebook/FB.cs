@@ -70,7 +70,7 @@ namespace Facebook.Unity
 		{
 			if (StandInLoginUser == null)
 			{
-				callback(new Result { Cancelled = true, ResultDictionary = new Dictionary<string, object> { { "cancelled", true } } });
+				callback(Result.Cancel());
 				return;
 			}
 			StandInLogIn(StandInLoginUser);
@@ -205,7 +205,7 @@ namespace Facebook.Unity
 			}
 			else if (ids.Count == 0)
 			{
-				result = new Result { Cancelled = true, ResultDictionary = new Dictionary<string, object> { { "cancelled", true } } };
+				result = Result.Cancel();
 			}
 			else
 			{

@@ -38,6 +38,12 @@ namespace Facebook.Unity
 		public string RequestID { get; set; }
 		public IEnumerable<string> To { get; set; }
 
+		/// <summary>The player closed the dialog.</summary>
+		public static Result Cancel()
+		{
+			return new Result { Cancelled = true, ResultDictionary = new Dictionary<string, object> { { "cancelled", true } } };
+		}
+
 		public static Result Failed(string message)
 		{
 			var error = new Dictionary<string, object> { { "message", message }, { "type", "OAuthException" } };
