@@ -260,6 +260,12 @@ public static class MainScene
 	{
 		GameObject piece = Solid(name, parent, Length);
 		if (pool != null) piece.AddComponent(pool);
+		if (name.StartsWith("OldDamasAdd"))
+		{
+			// An Old Damas piece's (blank) art, under the first child that PosManagerOldDamas and NewPassengers move; the switch-off zone after it.
+			Obj("Art", Obj("ArtPlace", piece.transform, typeof(PosManagerOldDamas)).transform, typeof(SpriteRenderer));
+			piece.transform.GetChild(0).SetParent(piece.transform);
+		}
 		GameObject end = Obj("Tile", piece.transform, typeof(MeshRenderer), name.Contains("Shift") ? typeof(WaterAfterShift) : typeof(MonoGroundgenerator));
 		end.transform.localPosition = new Vector3(Length, 0, 0);
 		MonoGroundgenerator tile = end.GetComponent<MonoGroundgenerator>();

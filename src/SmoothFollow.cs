@@ -13,7 +13,7 @@ public class SmoothFollow : MonoBehaviour
 	public bool GoingDownca;
 	public float heightDamping = 3f;
 	public float zoomDamping = 2f;
-	public float deathFieldOfView = 40f;
+	public float deathFieldOfView = 25f;
 	// The screen shape the scenes were laid out for.
 	public float designAspect = 16f / 9f;
 

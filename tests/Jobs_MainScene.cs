@@ -55,6 +55,7 @@ public class Jobs_MainScene
 	{
 		StateManager s = Boot(st => {
 			st.Hearts = 0;
+			st.NewTutorialtripleRoadDone = true;
 			st.ChosenLanguageBool = true;
 			st.ChosenLanguageString = "Syrian";
 			st.Level[0] = 4;
@@ -82,6 +83,15 @@ public class Jobs_MainScene
 		Assert.True(splash.TheSong.isPlaying);
 		Assert.True(splash.Coin1 == null);
 		// The run's zoom that the closing splash set holds.
+		StandIn.Run(1);
+		Assert.Equal(32, splash.TheCameras.fieldOfView);
+		// A death zooms in; a continue gives the run's view back.
+		TouchToPlay();
+		StandIn.Run(3);
+		Obstacle(Pos.x + 8);
+		Assert.True(Until(() => Time.timeScale == 0, 5));
+		Assert.True(splash.TheCameras.fieldOfView < 32);
+		Find<ButtonsFunctionInplay>().ContinueTheLost();
 		StandIn.Run(1);
 		Assert.Equal(32, splash.TheCameras.fieldOfView);
 		Assert.Empty(Debug.errors);
@@ -221,6 +231,35 @@ public class Jobs_MainScene
 		Assert.InRange(levels.Timer, 0, 1);
 		Assert.True(Until(() => s.PenetratedArea == "MummyTriple", 30));
 		Assert.Equal(Find<ChangeTheLevelManager>().TheXPosForDubarji, Find<NextlevelFoam>().transform.position.x + 18.5f);
+		Assert.Empty(Debug.errors);
+	}
+
+	[Fact]
+	public void Job10_RuleOldDamasRoadHoldsTheRunnerOverItsJointsAndTakesTheRunFromWater()
+	{
+		// A run that starts in Old Damas: its first pool piece is laid half a unit past the start's end.
+		StateManager s = Boot(st => { st.NewTutorialtripleRoadDone = true; st.TASK = 3; st.totalQuaretecs = 30; });
+		Assert.Equal("OldDamas", s.RoadType);
+		TouchToPlay();
+		StandIn.Run(20);
+		Assert.True(Pos.x > 110);
+		Assert.InRange(Pos.y, -8, -7);
+
+		// From Water the run passes into Old Damas, whose first piece is laid 42 past the passage.
+		s = Boot(st => { st.NewTutorialtripleRoadDone = true; st.TASK = 4; st.totalQuaretecs = 80; });
+		Assert.Equal("Water", s.RoadType);
+		TouchToPlay();
+		StandIn.Run(5);
+		Find<LevelsManagers>().Timer = 50;
+		Assert.True(Until(() => s.PenetratedArea == "WaterMono", 40));
+		Find<LevelsManagers>().Timer = 105;
+		Assert.True(Until(() => Find<NewPassengers>() != null, 30));
+		RoadLists lists = Find<RoadLists>();
+		Assert.NotNull(lists.theChosenRoad.GetComponent<OldDamasAdd>());
+		Assert.Equal(Find<NewPassengers>().transform.position.x + 42, lists.theChosenRoad.transform.position.x);
+		Assert.Equal(lists.theChosenRoad.transform.position, Find<ChangeTheLevelManager>().TheXPosForAfterPassengers);
+		Assert.True(Until(() => s.PenetratedArea == "OldDamasMono", 30));
+		Assert.InRange(Pos.y, -8, -7);
 		Assert.Empty(Debug.errors);
 	}
 

@@ -1,5 +1,6 @@
 // Stand-in for the engine's physics, plain: non-kinematic rigidbodies move by velocity each fixed step (with
-// gravity when they use it), a falling body stops on top of a non-trigger collider below it, colliders are
+// gravity when they use it), a falling body stops on top of a non-trigger collider below it (or one whose top it has
+// just sunk a hair below, as the engine pushes it out), colliders are
 // boxes (the object's position and scale, BoxCollider center/size where set), and OnTriggerEnter/Stay/Exit
 // are sent while a rigidbody's collider overlaps a trigger (3-D with 3-D, 2-D with 2-D). Raycast and
 // OverlapCircle test the same boxes (triggers left out; a ray misses the box it starts inside).
@@ -183,6 +184,9 @@ namespace UnityEngine
 			return bottom;
 		}
 
+		/// <summary>How far below a top a falling body may have sunk and still be set on it.</summary>
+		const float Hair = 0.05f;
+
 		static void Land(Rigidbody rb, List<Collider> colliders, float bottomBefore)
 		{
 			float bottom = Bottom(rb, colliders);
@@ -195,7 +199,7 @@ namespace UnityEngine
 				{
 					if (ground.isTrigger || ground.Body() == rb) continue;
 					Box g = ground.WorldBox();
-					if (g.max.y <= bottomBefore + 1e-3f && g.max.y >= bottom - 1e-3f
+					if (g.max.y <= bottomBefore + Hair && g.max.y >= bottom - 1e-3f
 						&& box.min.x <= g.max.x && box.max.x >= g.min.x && box.min.z <= g.max.z && box.max.z >= g.min.z)
 					{
 						rb.transform.position += new Vector3(0, g.max.y - bottom, 0);
