@@ -13,9 +13,8 @@ public class Delete11 : MonoBehaviour {
 			Triger = false;
 			deltaX = StartPoint.x - EndPoint.x;
 			deltaY = StartPoint.y - EndPoint.y;
-			// Converts radians to degrees using 3.14 for pi, so the result is slightly off; for
-			// example, (0,0) to (-1,-1) gives about 45.03.
-			TheAngle = Mathf.Atan2(deltaY, deltaX) * 180 / 3.14f;
+			// Converts radians to degrees; for example, (0,0) to (-1,-1) gives 45.
+			TheAngle = Mathf.Atan2(deltaY, deltaX) * 180 / Mathf.PI;
 		}
 	
 	

@@ -13,8 +13,8 @@ public class EditFallDownn : MonoBehaviour {
 						{
 			if(fooObj.name == "Mesh"){
 				// Only a "Mesh" object whose direct parent is "FallDown" loses its SpriteRenderer;
-				// a root "Mesh" has no parent.
-				if(fooObj.gameObject.transform.parent.gameObject.name == "FallDown"){
+				// a root "Mesh" has no parent and is passed over.
+				if(fooObj.gameObject.transform.parent != null && fooObj.gameObject.transform.parent.gameObject.name == "FallDown"){
 				
 					Destroy(fooObj.GetComponent<SpriteRenderer>());
 

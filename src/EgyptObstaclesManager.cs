@@ -27,7 +27,7 @@ public class EgyptObstaclesManager : MonoBehaviour {
     /// </summary>
     void getTheObstacle()
     {
-        RoadNumber = Random.Range(0, StateManager.instanRef.TheRoadLists.EgyptObstaclePool.Count - 1);
+        RoadNumber = Random.Range(0, StateManager.instanRef.TheRoadLists.EgyptObstaclePool.Count);
         TheObstacle = StateManager.instanRef.TheRoadLists.EgyptObstaclePool[RoadNumber];
         TheObstacle.transform.position = this.transform.position;
         TheObstacle.SetActive(true);

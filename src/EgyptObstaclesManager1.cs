@@ -55,7 +55,7 @@ public class EgyptObstaclesManager1 : MonoBehaviour {
     /// </summary>
     void getTheObstacle()
     {
-        RoadNumber = Random.Range(0, theList.EgyptTripleRoads.Count -1);
+        RoadNumber = Random.Range(0, theList.EgyptTripleRoads.Count);
         TheObstacle = theList.EgyptTripleRoads[RoadNumber];
         TheObstacle.transform.position = this.transform.position;
         TheObstacle.SetActive(true);

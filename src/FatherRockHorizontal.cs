@@ -18,8 +18,8 @@ public class FatherRockHorizontal : MonoBehaviour {
 
     void OnEnable()
     {
-        // The delay is re-run on each enable. StartVelociy is never reset here, so a reused rock
-        // keeps its earlier value.
+        // The delay is re-run on each enable, and a reused rock waits it out again.
+        StartVelociy = false;
         Invoke("CheckForVelocit", 0.4f);
         if(perfectJump !=null)
         {

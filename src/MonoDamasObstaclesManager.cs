@@ -28,9 +28,7 @@ public class MonoDamasObstaclesManager : MonoBehaviour
 
 	void getTheObstacle ()
 	{
-		// The int Range max is exclusive, and with Count-1 the last pooled item is never picked. A
-		// pool of one gives Range(0,0), which returns 0.
-		RoadNumber = Random.Range (0, StateManager.instanRef.TheRoadLists.DamasObstaclePoolMono.Count - 1);
+		RoadNumber = Random.Range (0, StateManager.instanRef.TheRoadLists.DamasObstaclePoolMono.Count);
 		TheObstacle = StateManager.instanRef.TheRoadLists.DamasObstaclePoolMono [RoadNumber];
 		TheObstacle.transform.position = transform.position;
 		TheObstacle.SetActive (true);

@@ -27,8 +27,7 @@ public class MonoEgyptObstaclesManager : MonoBehaviour
 
 	void getTheObstacle ()
 	{
-		// Count-1 with the exclusive max leaves the last item unpicked.
-		RoadNumber = Random.Range (0, StateManager.instanRef.TheRoadLists.EgyptObstaclePoolMono.Count - 1);
+		RoadNumber = Random.Range (0, StateManager.instanRef.TheRoadLists.EgyptObstaclePoolMono.Count);
 		TheObstacle = StateManager.instanRef.TheRoadLists.EgyptObstaclePoolMono [RoadNumber];
 		TheObstacle.transform.position = transform.position;
 		TheObstacle.SetActive (true);

@@ -216,13 +216,13 @@ public class MonoGroundgenerator : MonoBehaviour
             // pool. The rest use the pool that matches the lane.
             if (Random.value > 0.75f)
             {
-                RoadNumber = Random.Range(0, TheList.OldDamas.Count - 1);
+                RoadNumber = Random.Range(0, TheList.OldDamas.Count);
                 TheList.theChosenRoad = TheList.OldDamas[RoadNumber];
                 TheList.OldDamas.Remove(TheList.theChosenRoad);
             }
             else if(InitialPosition == 1)
             {
-                    RoadNumber = Random.Range(0, TheList.OldDamasFor1.Count - 1);
+                    RoadNumber = Random.Range(0, TheList.OldDamasFor1.Count);
                     TheList.theChosenRoad = TheList.OldDamasFor1[RoadNumber];
                     TheList.OldDamasFor1.Remove(TheList.theChosenRoad);
             }
@@ -234,20 +234,20 @@ public class MonoGroundgenerator : MonoBehaviour
                 {
                     if(Random.value > 0.5f)
                     {
-                        RoadNumber = Random.Range(0, TheList.OldDamasFor1.Count - 1);
+                        RoadNumber = Random.Range(0, TheList.OldDamasFor1.Count);
                         TheList.theChosenRoad = TheList.OldDamasFor1[RoadNumber];
                         TheList.OldDamasFor1.Remove(TheList.theChosenRoad);
                     }
                     else
                     {
-                        RoadNumber = Random.Range(0, TheList.OldDamasFor3.Count - 1);
+                        RoadNumber = Random.Range(0, TheList.OldDamasFor3.Count);
                         TheList.theChosenRoad = TheList.OldDamasFor3[RoadNumber];
                         TheList.OldDamasFor3.Remove(TheList.theChosenRoad);
                     }
                 }
                 else
                 {
-                    RoadNumber = Random.Range(0, TheList.OldDamas.Count - 1);
+                    RoadNumber = Random.Range(0, TheList.OldDamas.Count);
                     TheList.theChosenRoad = TheList.OldDamas[RoadNumber];
                     TheList.OldDamas.Remove(TheList.theChosenRoad);
                 }
@@ -255,7 +255,7 @@ public class MonoGroundgenerator : MonoBehaviour
             }
             else if (InitialPosition == 3)
             {
-                RoadNumber = Random.Range(0, TheList.OldDamasFor3.Count - 1);
+                RoadNumber = Random.Range(0, TheList.OldDamasFor3.Count);
                 TheList.theChosenRoad = TheList.OldDamasFor3[RoadNumber];
                 TheList.OldDamasFor3.Remove(TheList.theChosenRoad);
             }
@@ -264,7 +264,7 @@ public class MonoGroundgenerator : MonoBehaviour
         {
             if (StateManager.instanRef.SubRoadType == "Triple")
             {
-                RoadNumber = Random.Range(0, TheList.TripleRoads.Count - 1);
+                RoadNumber = Random.Range(0, TheList.TripleRoads.Count);
                 TheList.theChosenRoad = TheList.TripleRoads[RoadNumber];
                 TheList.TripleRoads.Remove(TheList.theChosenRoad);
             }
@@ -272,13 +272,13 @@ public class MonoGroundgenerator : MonoBehaviour
             {
                 if (Random.value > 0.75f)
                 {
-                    RoadNumber = Random.Range(0, TheList.MonoRoads.Count - 1);
+                    RoadNumber = Random.Range(0, TheList.MonoRoads.Count);
                     TheList.theChosenRoad = TheList.MonoRoads[RoadNumber];
                     TheList.MonoRoads.Remove(TheList.theChosenRoad);
                 }
                 else if (InitialPosition == 1)
                 {
-                    RoadNumber = Random.Range(0, TheList.MonoRoadsFor1.Count - 1);
+                    RoadNumber = Random.Range(0, TheList.MonoRoadsFor1.Count);
                     TheList.theChosenRoad = TheList.MonoRoadsFor1[RoadNumber];
                     TheList.MonoRoadsFor1.Remove(TheList.theChosenRoad);
                 }
@@ -288,27 +288,27 @@ public class MonoGroundgenerator : MonoBehaviour
                     {
                         if (Random.value > 0.5f)
                         {
-                            RoadNumber = Random.Range(0, TheList.MonoRoadsFor1.Count - 1);
+                            RoadNumber = Random.Range(0, TheList.MonoRoadsFor1.Count);
                             TheList.theChosenRoad = TheList.MonoRoadsFor1[RoadNumber];
                             TheList.MonoRoadsFor1.Remove(TheList.theChosenRoad);
                         }
                         else
                         {
-                            RoadNumber = Random.Range(0, TheList.MonoRoadsFor3.Count - 1);
+                            RoadNumber = Random.Range(0, TheList.MonoRoadsFor3.Count);
                             TheList.theChosenRoad = TheList.MonoRoadsFor3[RoadNumber];
                             TheList.MonoRoadsFor3.Remove(TheList.theChosenRoad);
                         }
                     }
                     else
                     {
-                        RoadNumber = Random.Range(0, TheList.MonoRoads.Count - 1);
+                        RoadNumber = Random.Range(0, TheList.MonoRoads.Count);
                         TheList.theChosenRoad = TheList.MonoRoads[RoadNumber];
                         TheList.MonoRoads.Remove(TheList.theChosenRoad);
                     }
                 }
                 else if (InitialPosition == 3)
                 {
-                    RoadNumber = Random.Range(0, TheList.MonoRoadsFor3.Count - 1);
+                    RoadNumber = Random.Range(0, TheList.MonoRoadsFor3.Count);
                     TheList.theChosenRoad = TheList.MonoRoadsFor3[RoadNumber];
                     TheList.MonoRoadsFor3.Remove(TheList.theChosenRoad);
                 }
@@ -318,7 +318,7 @@ public class MonoGroundgenerator : MonoBehaviour
         {
             if (StateManager.instanRef.SubRoadType == "Triple")
             {
-                RoadNumber = Random.Range(0, TheList.WaterRoads.Count - 1);
+                RoadNumber = Random.Range(0, TheList.WaterRoads.Count);
                 TheList.theChosenRoad = TheList.WaterRoads[RoadNumber];
                 TheList.WaterRoads.Remove(TheList.theChosenRoad);
             }
@@ -326,13 +326,13 @@ public class MonoGroundgenerator : MonoBehaviour
             {
                 if (Random.value > 0.75f)
                 {
-                    RoadNumber = Random.Range(0, TheList.WaterMonoRoads.Count - 1);
+                    RoadNumber = Random.Range(0, TheList.WaterMonoRoads.Count);
                     TheList.theChosenRoad = TheList.WaterMonoRoads[RoadNumber];
                     TheList.WaterMonoRoads.Remove(TheList.theChosenRoad);
                 }
                 else if (InitialPosition == 1)
                 {
-                    RoadNumber = Random.Range(0, TheList.WaterMonoRoadsFor1.Count - 1);
+                    RoadNumber = Random.Range(0, TheList.WaterMonoRoadsFor1.Count);
                     TheList.theChosenRoad = TheList.WaterMonoRoadsFor1[RoadNumber];
                     TheList.WaterMonoRoadsFor1.Remove(TheList.theChosenRoad);
                 }
@@ -342,27 +342,27 @@ public class MonoGroundgenerator : MonoBehaviour
                     {
                         if (Random.value > 0.5f)
                         {
-                            RoadNumber = Random.Range(0, TheList.WaterMonoRoadsFor1.Count - 1);
+                            RoadNumber = Random.Range(0, TheList.WaterMonoRoadsFor1.Count);
                             TheList.theChosenRoad = TheList.WaterMonoRoadsFor1[RoadNumber];
                             TheList.WaterMonoRoadsFor1.Remove(TheList.theChosenRoad);
                         }
                         else
                         {
-                            RoadNumber = Random.Range(0, TheList.WaterMonoRoadsFor3.Count - 1);
+                            RoadNumber = Random.Range(0, TheList.WaterMonoRoadsFor3.Count);
                             TheList.theChosenRoad = TheList.WaterMonoRoadsFor3[RoadNumber];
                             TheList.WaterMonoRoadsFor3.Remove(TheList.theChosenRoad);
                         }
                     }
                     else
                     {
-                        RoadNumber = Random.Range(0, TheList.WaterMonoRoads.Count - 1);
+                        RoadNumber = Random.Range(0, TheList.WaterMonoRoads.Count);
                         TheList.theChosenRoad = TheList.WaterMonoRoads[RoadNumber];
                         TheList.WaterMonoRoads.Remove(TheList.theChosenRoad);
                     }
                 }
                 else if (InitialPosition == 3)
                 {
-                    RoadNumber = Random.Range(0, TheList.WaterMonoRoadsFor3.Count - 1);
+                    RoadNumber = Random.Range(0, TheList.WaterMonoRoadsFor3.Count);
                     TheList.theChosenRoad = TheList.WaterMonoRoadsFor3[RoadNumber];
                     TheList.WaterMonoRoadsFor3.Remove(TheList.theChosenRoad);
                 }
@@ -372,7 +372,7 @@ public class MonoGroundgenerator : MonoBehaviour
         {
             if (StateManager.instanRef.SubRoadType == "Triple")
             {
-                RoadNumber = Random.Range(0, TheList.EgyptTripleRoads.Count - 1);
+                RoadNumber = Random.Range(0, TheList.EgyptTripleRoads.Count);
                 TheList.theChosenRoad = TheList.EgyptTripleRoads[RoadNumber];
                 TheList.EgyptTripleRoads.Remove(TheList.theChosenRoad);
             }
@@ -380,13 +380,13 @@ public class MonoGroundgenerator : MonoBehaviour
             {
                 if (Random.value > 0.75f)
                 {
-                    RoadNumber = Random.Range(0, TheList.EgyptMonoRoads.Count - 1);
+                    RoadNumber = Random.Range(0, TheList.EgyptMonoRoads.Count);
                     TheList.theChosenRoad = TheList.EgyptMonoRoads[RoadNumber];
                     TheList.EgyptMonoRoads.Remove(TheList.theChosenRoad);
                 }
                 else if (InitialPosition == 1)
                 {
-                    RoadNumber = Random.Range(0, TheList.EgyptMonoRoadsFor1.Count - 1);
+                    RoadNumber = Random.Range(0, TheList.EgyptMonoRoadsFor1.Count);
                     TheList.theChosenRoad = TheList.EgyptMonoRoadsFor1[RoadNumber];
                     TheList.EgyptMonoRoadsFor1.Remove(TheList.theChosenRoad);
                 }
@@ -396,27 +396,27 @@ public class MonoGroundgenerator : MonoBehaviour
                     {
                         if (Random.value > 0.5f)
                         {
-                            RoadNumber = Random.Range(0, TheList.EgyptMonoRoadsFor1.Count - 1);
+                            RoadNumber = Random.Range(0, TheList.EgyptMonoRoadsFor1.Count);
                             TheList.theChosenRoad = TheList.EgyptMonoRoadsFor1[RoadNumber];
                             TheList.EgyptMonoRoadsFor1.Remove(TheList.theChosenRoad);
                         }
                         else
                         {
-                            RoadNumber = Random.Range(0, TheList.EgyptMonoRoadsFor3.Count - 1);
+                            RoadNumber = Random.Range(0, TheList.EgyptMonoRoadsFor3.Count);
                             TheList.theChosenRoad = TheList.EgyptMonoRoadsFor3[RoadNumber];
                             TheList.EgyptMonoRoadsFor3.Remove(TheList.theChosenRoad);
                         }
                     }
                     else
                     {
-                        RoadNumber = Random.Range(0, TheList.EgyptMonoRoads.Count - 1);
+                        RoadNumber = Random.Range(0, TheList.EgyptMonoRoads.Count);
                         TheList.theChosenRoad = TheList.EgyptMonoRoads[RoadNumber];
                         TheList.EgyptMonoRoads.Remove(TheList.theChosenRoad);
                     }
                 }
                 else if (InitialPosition == 3)
                 {
-                    RoadNumber = Random.Range(0, TheList.EgyptMonoRoadsFor3.Count - 1);
+                    RoadNumber = Random.Range(0, TheList.EgyptMonoRoadsFor3.Count);
                     TheList.theChosenRoad = TheList.EgyptMonoRoadsFor3[RoadNumber];
                     TheList.EgyptMonoRoadsFor3.Remove(TheList.theChosenRoad);
                 }
@@ -426,7 +426,7 @@ public class MonoGroundgenerator : MonoBehaviour
         {
             if (StateManager.instanRef.SubRoadType == "Triple")
             {
-                RoadNumber = Random.Range(0, TheList.MummyTripleRoads.Count - 1);
+                RoadNumber = Random.Range(0, TheList.MummyTripleRoads.Count);
                 TheList.theChosenRoad = TheList.MummyTripleRoads[RoadNumber];
                 TheList.MummyTripleRoads.Remove(TheList.theChosenRoad);
             }
@@ -434,13 +434,13 @@ public class MonoGroundgenerator : MonoBehaviour
             {
                 if (Random.value > 0.75f)
                 {
-                    RoadNumber = Random.Range(0, TheList.MummyMonoRoads.Count - 1);
+                    RoadNumber = Random.Range(0, TheList.MummyMonoRoads.Count);
                     TheList.theChosenRoad = TheList.MummyMonoRoads[RoadNumber];
                     TheList.MummyMonoRoads.Remove(TheList.theChosenRoad);
                 }
                 else if (InitialPosition == 1)
                 {
-                    RoadNumber = Random.Range(0, TheList.MummyMonoRoadsFor1.Count - 1);
+                    RoadNumber = Random.Range(0, TheList.MummyMonoRoadsFor1.Count);
                     TheList.theChosenRoad = TheList.MummyMonoRoadsFor1[RoadNumber];
                     TheList.MummyMonoRoadsFor1.Remove(TheList.theChosenRoad);
                 }
@@ -450,27 +450,27 @@ public class MonoGroundgenerator : MonoBehaviour
                     {
                         if (Random.value > 0.5f)
                         {
-                            RoadNumber = Random.Range(0, TheList.MummyMonoRoadsFor1.Count - 1);
+                            RoadNumber = Random.Range(0, TheList.MummyMonoRoadsFor1.Count);
                             TheList.theChosenRoad = TheList.MummyMonoRoadsFor1[RoadNumber];
                             TheList.MummyMonoRoadsFor1.Remove(TheList.theChosenRoad);
                         }
                         else
                         {
-                            RoadNumber = Random.Range(0, TheList.MummyMonoRoadsFor3.Count - 1);
+                            RoadNumber = Random.Range(0, TheList.MummyMonoRoadsFor3.Count);
                             TheList.theChosenRoad = TheList.MummyMonoRoadsFor3[RoadNumber];
                             TheList.MummyMonoRoadsFor3.Remove(TheList.theChosenRoad);
                         }
                     }
                     else
                     {
-                        RoadNumber = Random.Range(0, TheList.MummyMonoRoads.Count - 1);
+                        RoadNumber = Random.Range(0, TheList.MummyMonoRoads.Count);
                         TheList.theChosenRoad = TheList.MummyMonoRoads[RoadNumber];
                         TheList.MummyMonoRoads.Remove(TheList.theChosenRoad);
                     }
                 }
                 else if (InitialPosition == 3)
                 {
-                    RoadNumber = Random.Range(0, TheList.MummyMonoRoadsFor3.Count - 1);
+                    RoadNumber = Random.Range(0, TheList.MummyMonoRoadsFor3.Count);
                     TheList.theChosenRoad = TheList.MummyMonoRoadsFor3[RoadNumber];
                     TheList.MummyMonoRoadsFor3.Remove(TheList.theChosenRoad);
                 }

@@ -26,8 +26,7 @@ public class MonoMummyObstaclesManager : MonoBehaviour
 
 	void getTheObstacle ()
 	{
-		// Exclusive max with Count-1 leaves the last pool entry unpicked.
-		RoadNumber = Random.Range (0, StateManager.instanRef.TheRoadLists.MummyObstaclePoolMono.Count - 1);
+		RoadNumber = Random.Range (0, StateManager.instanRef.TheRoadLists.MummyObstaclePoolMono.Count);
 		TheObstacle = StateManager.instanRef.TheRoadLists.MummyObstaclePoolMono [RoadNumber];
 		TheObstacle.transform.position = transform.position;
 		TheObstacle.SetActive (true);

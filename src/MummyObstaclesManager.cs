@@ -25,8 +25,7 @@ public class MummyObstaclesManager : MonoBehaviour
 
 	void getTheObstacle ()
 	{
-		// Exclusive max with Count-1 leaves the last pool entry unpicked.
-		RoadNumber = Random.Range (0, StateManager.instanRef.TheRoadLists.MummyObstaclePool.Count - 1);
+		RoadNumber = Random.Range (0, StateManager.instanRef.TheRoadLists.MummyObstaclePool.Count);
 		TheObstacle = StateManager.instanRef.TheRoadLists.MummyObstaclePool [RoadNumber];
 		TheObstacle.transform.position = transform.position;
 		TheObstacle.SetActive (true);

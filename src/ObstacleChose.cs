@@ -11,9 +11,7 @@ public class ObstacleChose : MonoBehaviour {
 				child.gameObject.SetActive (false);
 			}
 		}
-		// The int overload excludes the upper bound, so with 4 children only indexes 0 to 2 are
-		// picked.
-		int RandomNum = Random.Range (0, gameObject.transform.childCount-1);
+		int RandomNum = Random.Range (0, gameObject.transform.childCount);
 			gameObject.transform.GetChild (RandomNum).gameObject.SetActive (true);
 	}
 }

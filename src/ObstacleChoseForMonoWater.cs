@@ -9,9 +9,7 @@ public class ObstacleChoseForMonoWater : MonoBehaviour {
 				child.gameObject.SetActive (false);
 			}
 		}
-		// Same pick as ObstacleChose: Range excludes its top value, so with 3 children only 0 or 1
-		// come up.
-		int RandomNum = Random.Range (0, gameObject.transform.childCount-1);
+		int RandomNum = Random.Range (0, gameObject.transform.childCount);
 		gameObject.transform.GetChild (RandomNum).gameObject.SetActive (true);
 	}
 }

@@ -22,11 +22,12 @@ void OnEnable()
 	}
 }
 	/// <summary>
-	/// Switching off returns this piece to OldDamas once.
+	/// Switching off returns this piece to OldDamas once; a piece outside "OldDamas", whose
+	/// component is being destroyed, is not returned.
 	/// </summary>
 	void OnDisable()
 	{
-		if(!roadList.OldDamas.Contains(this.gameObject))
+		if(transform.parent.name == "OldDamas" && !roadList.OldDamas.Contains(this.gameObject))
 		{
 			roadList.OldDamas.Add(this.gameObject);
 		}
@@ -53,11 +54,11 @@ void OnEnable()
 	}
 }
 	/// <summary>
-	/// This returns the piece to OldDamasFor1, skipping it if already listed.
+	/// This returns the piece to OldDamasFor1, skipping it if already listed or outside "OldDamas".
 	/// </summary>
 	void OnDisable()
 	{
-		if(!roadList.OldDamasFor1.Contains(this.gameObject))
+		if(transform.parent.name == "OldDamas" && !roadList.OldDamasFor1.Contains(this.gameObject))
 		{
 			roadList.OldDamasFor1.Add(this.gameObject);
 		}
@@ -84,11 +85,11 @@ void OnEnable()
 	}
 }
 	/// <summary>
-	/// This returns the piece to OldDamasFor3, skipping it if already listed.
+	/// This returns the piece to OldDamasFor3, skipping it if already listed or outside "OldDamas".
 	/// </summary>
 	void OnDisable()
 	{
-		if(!roadList.OldDamasFor3.Contains(this.gameObject))
+		if(transform.parent.name == "OldDamas" && !roadList.OldDamasFor3.Contains(this.gameObject))
 		{
 			roadList.OldDamasFor3.Add(this.gameObject);
 		}

@@ -40,14 +40,19 @@ public class monoRoadEnableChildren : MonoBehaviour
 			} 
 			else if (StateManager.instanRef.LevelHard == "6X") 
 			{
-			// This branch alone does not check Child for null.
 			if (Random.value > 0.55F) 
 					{
-						Child.SetActive (true);
+						if (Child != null) 
+						{
+							Child.SetActive (true);
+						}
 					
 				} else 
 					{
-						Child.SetActive (false);
+						if (Child != null) 
+						{
+							Child.SetActive (false);
+						}
 					
 				}
 			} 

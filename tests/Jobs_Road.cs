@@ -265,6 +265,69 @@ public class JobsRoadTests
 	}
 
 	[Fact]
+	public void Job09_RuleADrawReachesEveryPooledPieceAndOnlyOldDamasPiecesRejoinItsPools()
+	{
+		Fresh.World();
+		RoadLists lists = null;
+		MonoGroundgenerator tile = null;
+		GameObject[] pieces = new GameObject[2];
+		StandIn.Build(() =>
+		{
+			Runner();
+			lists = Lists();
+			for (int i = 0; i < 2; i++) pieces[i] = Pooled<TripelRoadAdd>("Triple" + i, lists, lists.TripleRoads);
+			tile = Spot<MonoGroundgenerator>(10);
+			tile.Center = new GameObject("Center");
+		});
+		HashSet<GameObject> drawn = new HashSet<GameObject>();
+		for (int i = 0; i < 10; i++)
+		{
+			lists.TripleRoads = new List<GameObject>(pieces);
+			tile.gameObject.SetActive(false);
+			StandIn.Step();
+			tile.gameObject.SetActive(true);
+			StandIn.Step();
+			drawn.Add(lists.theChosenRoad);
+		}
+		Assert.Equal(2, drawn.Count);
+
+		// A piece outside "OldDamas" loses its pool script on enable and joins no pool.
+		Transform damas = new GameObject("Damas").transform;
+		GameObject stray = Pooled<OldDamasAdd1>("Stray", lists, new List<GameObject>());
+		stray.transform.SetParent(damas);
+		stray.SetActive(true);
+		GameObject early = new GameObject("Early");
+		early.transform.SetParent(damas);
+		early.AddComponent<OldDamasAdd>();
+		Assert.Null(stray.GetComponent<OldDamasAdd1>());
+		Assert.Null(early.GetComponent<OldDamasAdd>());
+		Assert.Empty(lists.OldDamasFor1);
+		Assert.Empty(Debug.errors);
+	}
+
+	[Fact]
+	public void Job11_RuleAnEnabledObstacleSetShowsAnyOneOfItsChildren()
+	{
+		Fresh.World();
+		foreach (System.Type chooser in new[] { typeof(ObstacleChose), typeof(ObstacleChoseForMonoWater) })
+		{
+			GameObject set = new GameObject("Set");
+			set.SetActive(false);
+			for (int i = 0; i < 2; i++) new GameObject("Obstacle" + i).transform.SetParent(set.transform);
+			set.AddComponent(chooser);
+			HashSet<int> shown = new HashSet<int>();
+			for (int i = 0; i < 10; i++)
+			{
+				set.SetActive(true);
+				for (int c = 0; c < 2; c++) if (set.transform.GetChild(c).gameObject.activeSelf) shown.Add(c);
+				set.SetActive(false);
+			}
+			Assert.Equal(new HashSet<int> { 0, 1 }, shown);
+		}
+		Assert.Empty(Debug.errors);
+	}
+
+	[Fact]
 	public void Job09_RuleTheStartsRoadRunsFourMinutesOnPiecesBackFromTheirPools()
 	{
 		Fresh.World();

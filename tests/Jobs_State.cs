@@ -189,6 +189,8 @@ public class Jobs_State
 		Text speed = null;
 		StandIn.Build(() =>
 		{
+			// A root "Mesh" has no parent; the scan passes over it.
+			new GameObject("Mesh").AddComponent<SpriteRenderer>();
 			fallMesh = Child("Mesh", new GameObject("FallDown"));
 			fallMesh.AddComponent<SpriteRenderer>();
 			wallMesh = Child("Mesh", new GameObject("Wall"));
