@@ -30,9 +30,8 @@ public class FacebookManagerInPlay : MonoBehaviour {
 
 	public void SetScores(){
 		Dictionary<string, string> scoreData = new Dictionary<string, string>();
-		// Packs progress into a dash-joined string, for example "120-3-2-5-40-3-1-0-2-1-0". TASK
-		// must be at least 1, because it is used as TASK-1 to index Level and ObjectiveItemCount.
-		string data = "" +  StateManager.instanRef.totalQuaretecs + "-" + StateManager.instanRef.TASK + "-" + StateManager.instanRef.Level[StateManager.instanRef.TASK -1] + "-" + StateManager.instanRef.ObjectiveItemCount[StateManager.instanRef.TASK - 1] +  "-" + StateManager.instanRef.AllAngels + "-" + StateManager.instanRef.Hearts + "-" +  StateManager.instanRef.Power_Level_DoubleAngel + "-" + StateManager.instanRef.Power_Level_DoubleJump  + "-" + StateManager.instanRef.Power_Level_HighJump + "-" + StateManager.instanRef.Power_Level_Magnet + "-" + StateManager.instanRef.Power_Level_Protect;
+		// The Graph API takes only an integer score, so the total is posted, for example "120".
+		string data = "" +  StateManager.instanRef.totalQuaretecs;
 		scoreData["score"] = data;
 		FB.API("/me/scores", HttpMethod.POST, delegate(IGraphResult result){
 
@@ -86,9 +85,8 @@ public class FacebookManagerInPlay : MonoBehaviour {
 			if(user["id"].ToString() == StateManager.instanRef.userId ){
 
 				// Whichever total is higher wins. A larger server score is adopted and the unlock
-				// checks are rerun; otherwise the local total is uploaded. The total is the first
-				// field of the dash-joined score that SetScores posts.
-				int serverTotal = int.Parse(string.Format("{0}", entry["score"]).Split('-')[0]);
+				// checks are rerun; otherwise the local total is uploaded.
+				int serverTotal = int.Parse(string.Format("{0}", entry["score"]));
 				if(serverTotal > StateManager.instanRef.totalQuaretecs ){
 					StateManager.instanRef.totalQuaretecs = serverTotal;
 					StateManager.instanRef.CheckForTotalQuaretecs();

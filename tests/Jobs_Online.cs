@@ -160,16 +160,14 @@ public class Jobs_Online
 		Assert.Contains("بإنجاز 7 دوبارة", FB.StandInPosts[1].Fields["message"]);
 		Assert.EndsWith("/ar", FB.StandInPosts[1].Fields["link"]);
 
-		// A task item picked up in a run posts the progress as the player's score.
+		// A task item picked up in a run posts the total as the player's score.
 		TouchToPlay();
 		StandIn.Run(2);
 		s.TheTaskItem.transform.position = Pos + new Vector3(8, 0, 0);
 		Assert.True(Until(() => FB.StandInPosts.Count == 3, 5));
 		Assert.Equal("me/scores", FB.StandInPosts[2].Path);
-		string[] score = FB.StandInPosts[2].Fields["score"].Split('-');
-		Assert.Equal(11, score.Length);
-		Assert.Equal(new[] { "8", "1" }, new[] { score[0], score[1] });
-		Assert.Equal(s.AllAngels.ToString(), score[4]);
+		Assert.Equal("8", FB.StandInPosts[2].Fields["score"]);
+		Assert.Null(FB.StandInPosts[2].Error);
 		Assert.Empty(Debug.errors);
 	}
 
@@ -211,7 +209,7 @@ public class Jobs_Online
 		fb.FBlogin();
 		Assert.Equal(130, s.totalQuaretecs);
 		Assert.Equal(3, FB.StandInPosts.Count);
-		Assert.StartsWith("130-1-", FB.StandInPosts[2].Fields["score"]);
+		Assert.Equal("130", FB.StandInPosts[2].Fields["score"]);
 		Assert.Empty(Debug.errors);
 	}
 

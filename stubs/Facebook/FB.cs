@@ -51,7 +51,7 @@ namespace Facebook.Unity
 		public static readonly List<KeyValuePair<string, string>> StandInInvitableFriends = new List<KeyValuePair<string, string>>();
 
 		static readonly Dictionary<string, string> names = new Dictionary<string, string>();
-		static readonly Dictionary<string, string> scores = new Dictionary<string, string>();
+		static readonly Dictionary<string, long> scores = new Dictionary<string, long>();
 		static int lastId;
 
 		public static bool IsLoggedIn { get { return AccessToken.CurrentAccessToken != null; } }
@@ -159,17 +159,18 @@ namespace Facebook.Unity
 			}
 			if (method == HttpMethod.POST && path == "me/scores")
 			{
-				if (!fields.ContainsKey("score"))
+				long score;
+				if (!fields.ContainsKey("score") || !long.TryParse(fields["score"], out score))
 				{
-					return Result.Failed("(#100) The parameter score is required.");
+					return Result.Failed("(#100) Param score must be an integer.");
 				}
-				scores[me] = fields["score"];
+				scores[me] = score;
 				return Answer("success", true);
 			}
 			if (method == HttpMethod.GET && (path == "me/scores" || path == "app/scores"))
 			{
 				var data = new List<object>();
-				foreach (var kv in scores)
+				foreach (var kv in scores.OrderByDescending(kv => kv.Value))
 				{
 					if (path == "app/scores" || kv.Key == me)
 					{
