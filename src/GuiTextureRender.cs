@@ -6,9 +6,6 @@ public class GuiTextureRender : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 	
-		// Sizes the texture to the screen at Start; later resolution changes are not followed.
-		TheTexture.width = Screen.width;
-		TheTexture.height = Screen.height;
 	}
 	
 	void OnGUI () {

@@ -320,6 +320,7 @@ public class Jobs_Runner
 			grass = new GameObject("Grass").AddComponent<SpriteRenderer>();
 			grass.gameObject.AddComponent<GrassSpriteMorningNigh>();
 			grass.transform.SetParent(Camera.main.transform, false);
+			new GameObject("Cover").AddComponent<GuiTextureRender>().TheTexture = new Texture2D();
 		});
 		StateManager s = StateManager.instanRef;
 		Transform cam = Camera.main.transform;

@@ -54,7 +54,12 @@ namespace UnityEngine
 		}
 	}
 
-	public class Texture : Object { public int width = 64, height = 64; }
+	/// <summary>Its size is read-only here, as in the engine: setting it throws.</summary>
+	public class Texture : Object
+	{
+		public virtual int width { get { return 64; } set { throw new System.NotImplementedException(); } }
+		public virtual int height { get { return 64; } set { throw new System.NotImplementedException(); } }
+	}
 	public class Texture2D : Texture { }
 	public class Sprite : Object { }
 	public class Font : Object { }
