@@ -46,8 +46,8 @@ public bool TimeBool;
 		if (transform.localScale.x >= 0.95f) {
 			
 			if (Smooth == 0) {
-				// Step is set once over 60 frames; time mode uses it downwards, so there TheTarget
-				// must be below the start.
+				// Step is set once over 60 frames; in time mode TheTarget is below the start, so the
+				// step is negative.
 				Smooth = (TheTarget - theCurrent) / 60;
 			}
 			if (!TimeBool) {
@@ -77,7 +77,7 @@ public bool TimeBool;
 		
 		else{
 			if (theCurrent >TheTarget) {
-				theCurrent -= Smooth;
+				theCurrent += Smooth;
 				TheNumberToPlaySound++;
 				if (TheNumberToPlaySound > 8) {
 					CoinsSound.Play ();

@@ -331,6 +331,14 @@ public class Jobs_Menu
 		won.EnablePlayButton();
 		Assert.True(won.PlayButton.activeSelf && won.PlayButtonButton.enabled);
 		Assert.False(won.LevelNewPlayButton.activeSelf);
+
+		// The time counter counts down to a target below its start and stops there.
+		TimerForWinning time = S.TheTaskItem.TheTimeTimer;
+		time.TheTarget = -6;
+		time.gameObject.SetActive(false);
+		time.gameObject.SetActive(true);
+		StandIn.Run(2);
+		Assert.Equal(-6, time.theCurrent);
 		Assert.Empty(Debug.errors);
 	}
 }
