@@ -142,7 +142,7 @@ public float XFloat;
 
 
 
-			MainPos.transform.position = new Vector3 (StateManager.instanRef.DobrjyObject.transform.position.x,StateManager.instanRef.DobrjyObject.transform.position.y , MainPos.transform.position.z-0.3f);
+			MainPos.transform.position = new Vector3 (StateManager.instanRef.DobrjyObject.transform.position.x,StateManager.instanRef.DobrjyObject.transform.position.y , MainPos.transform.position.z);
 			// Path offsets begin at the entry point, so the walk starts where he touched it.
 			XFloat = MainPos.transform.localPosition.x;
 			YFloat = MainPos.transform.localPosition.y;

@@ -250,6 +250,29 @@ public class Jobs_Runner
 	}
 
 	[Fact]
+	public void Job19_RuleEachWallWalkStartsAtTheSameDepth()
+	{
+		Fresh.World();
+		WallWalkingTrigger walk = null;
+		Runner(() => {
+			walk = Trigger<WallWalkingTrigger>(new Vector3(30, 1, 0), new Vector3(4, 4, 3));
+			walk.MainPos = new GameObject("MainPos");
+			walk.TheManagger = walk.gameObject.AddComponent<WallWalkingManager>();
+			walk.TheMud = walk.gameObject.AddComponent<ParticleSystem>();
+		});
+		for (int i = 0; i < 2; i++)
+		{
+			StateManager.instanRef.DobrjyObject.transform.position = new Vector3(30, 1, 0);
+			StandIn.Step();
+			Assert.Equal(0, walk.MainPos.transform.position.z, 3);
+			Assert.Equal(-0.3f, Pos.z, 3);
+			StateManager.instanRef.DobrjyObject.transform.position = new Vector3(0, 1, 0);
+			StandIn.Step();
+		}
+		Assert.Empty(Debug.errors);
+	}
+
+	[Fact]
 	public void Job19_RuleStickySpotAndPillow()
 	{
 		Fresh.World();
