@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// OnEnable runs before Start, so the first activation resets to not logged in and Start then
-/// corrects it from the Facebook login state.
+/// Start and each activation show the panel that matches the Facebook login state.
 /// </summary>
 public class LogedInCheck : MonoBehaviour
 {
@@ -18,7 +17,7 @@ public class LogedInCheck : MonoBehaviour
     public GameObject NotLoggedIn;
     void OnEnable()
     {
-        Loggedin.SetActive (false );
-        NotLoggedIn.SetActive (true);
+        Loggedin.SetActive (Facebook.Unity.FB.IsLoggedIn );
+        NotLoggedIn.SetActive (!Facebook.Unity.FB.IsLoggedIn);
     }
 }

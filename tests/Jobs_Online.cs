@@ -244,6 +244,13 @@ public class Jobs_Online
 		StandIn.Step();
 		Assert.True(check.NotLoggedIn.activeSelf);
 		Assert.False(check.Loggedin.activeSelf || panel.FacebookPanel.activeSelf);
+
+		// Logged in again, the menu reopened.
+		FB.StandInLogIn("42");
+		menu.SetActive(false);
+		menu.SetActive(true);
+		Assert.True(check.Loggedin.activeSelf);
+		Assert.False(check.NotLoggedIn.activeSelf);
 		Assert.Empty(Debug.errors);
 	}
 }
