@@ -55,7 +55,10 @@ public class PlusHeartsInGifts : MonoBehaviour {
 							} else if (theCurrent >= TheTarget) {
 									theCurrent = TheTarget;
 									CheckForTheUI ();
-							Invoke("CheckForIt",1.2f);
+							// One close is queued, not one a frame while the popup waits for it.
+							if (!IsInvoking("CheckForIt")) {
+								Invoke("CheckForIt",1.2f);
+							}
 							}
 					}
 			

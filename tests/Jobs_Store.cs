@@ -309,6 +309,7 @@ public class Jobs_Store
 		Assert.Equal("+3", store.TheHeartsGift.GetComponent<Text>().text);
 		StandIn.Run(1.5f);
 		Assert.False(store.TheHeartsGift.FatheToDisable.activeSelf);
+		Assert.False(store.TheHeartsGift.IsInvoking("CheckForIt"));
 
 		// A second video in the same mission pays nothing.
 		Advertisement.StandInMakeReady("rewardedVideoZone");
