@@ -8,7 +8,7 @@ public class AngelCollect : MonoBehaviour
     public AngelsFollow follow;
     public bool trigger;
     public bool triggerForFollow;
-    public Vector2 Local;
+    public Vector3 Local;
 	public Animator AngelSpriteAnim;
     public SpriteRenderer AngelSpriteRenderer;
     public float ShiftX;

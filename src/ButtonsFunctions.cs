@@ -240,7 +240,7 @@ public class ButtonsFunctions : MonoBehaviour
          else
         {
             // Used on platforms other than Android and iOS.
-            Application.OpenURL("www.google.com");
+            Application.OpenURL("https://www.google.com");
         }
     }
     public void GoToCredits()
@@ -377,8 +377,8 @@ public class ButtonsFunctions : MonoBehaviour
     /// </summary>
     public void CheckForCanUpgrade()
     {
-        // The list is never cleared, so repeated calls pile up duplicates. These do not change the
-        // result.
+        // Refilled on each call, so only the current levels count.
+        PowersList.Clear();
         PowersList.Add(StateManager.instanRef.Power_Level_DoubleAngel);
         PowersList.Add(StateManager.instanRef.Power_Level_DoubleJump);
         PowersList.Add(StateManager.instanRef.Power_Level_HighJump);

@@ -54,7 +54,7 @@ if(!MenuCanvas.activeInHierarchy){
 	/// </summary>
 	public void CheckforLevelOpen(){
 					if (LevelOpen){
-						LevelsPanel.transform.localScale=new Vector2(1,1);
+						LevelsPanel.transform.localScale=new Vector3(1,1,1);
 						LevelOpen=false;
 						}
 				}

@@ -77,6 +77,7 @@ public class WallStuck : MonoBehaviour
 				// Drag 0 while pushing on the ground.
 				StateManager.instanRef.DobrjyRigid.drag = 0;
 					StateManager.instanRef.DobrjyAnim.SetBool ("RightWallHanging", false);
+					StateManager.instanRef.DobrjyAnim.SetBool ("LeftWallHanging", false);
 					StateManager.instanRef.DobrjyMovem.IsStuckWall = false;
 
 
@@ -163,6 +164,8 @@ public class WallStuck : MonoBehaviour
 			StateManager.instanRef.DobrjyRigid.drag =0.5f;
 			StateManager.instanRef.DobrjyAnim.SetBool ("RightWallHanging", false);
 			StateManager.instanRef.DobrjyAnim.SetBool ("LeftWallHanging", false);
+			StateManager.instanRef.DobrjyAnim.SetBool ("PushTheWall", false);
+			StateManager.instanRef.DobrjyMovem.IsStuckWallDown = false;
 			StateManager.instanRef.DobrjyAnim.SetBool ("JumpLanding", true);
 			StateManager.instanRef.StuckInGenenral = false;
 			
